@@ -1050,6 +1050,7 @@ namespace LogiGamer
 			this.statusBar1.TabIndex = 0;
 			this.statusBar1.TabStop = false;
 			this.statusBar1.Text = "";
+			this.statusBar1.DoubleClick += new System.EventHandler(this.statusBar1_DoubleClick);
 			// 
 			// helpProvider1
 			// 
@@ -1636,6 +1637,7 @@ namespace LogiGamer
 			this.btnSave.Size = new System.Drawing.Size(104, 23);
 			this.btnSave.TabIndex = 38;
 			this.btnSave.Text = "&Save";
+			this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
 			// 
 			// checkAutoApply
 			// 

@@ -13,7 +13,7 @@ using System.Resources;
 using System.Globalization;
 using Microsoft.Win32;
 using System.Collections;
-using MelriLin;
+using melriLin;
 using System.Collections.Specialized;
 
 namespace LogiGamer{
@@ -65,7 +65,7 @@ namespace LogiGamer{
 
 			RegistryKey rKeyScheme;
 
-			float flVersion=this.GetMousewareVersion();
+			float flVersion=GetMousewareVersion();
 
 			RegistryKey rKeyButtons;
 			
@@ -78,7 +78,7 @@ namespace LogiGamer{
 			string [] keyNames;
 
 			//set the key to open
-			strKey=REGKEY_SCHEMES+profileName+REGKEY_SETTINGS2+mouseDeviceReg[currentMouse]+"\\0001\\Assignments";
+			strKey=REGKEY_SCHEME+profileName+REGKEY_SETTINGS2+mouseDeviceReg[currentMouse]+"\\0001\\Assignments";
 			
 			//Open the key
 			rKeyDevice=rKeyLogiRoot.OpenSubKey(strKey);
@@ -148,7 +148,7 @@ namespace LogiGamer{
 				
 				keystrokes[i].None();
 				
-				if (strSubKey=="Keystroke"){
+				if (strSubKey.ToLower()=="keystroke"){
 					rKeyScheme=rKeyDevice.OpenSubKey( buttonRegKeys[i]).OpenSubKey(strSubKey);
 					keystrokeButtons[i].Visible=true;
 					textBoxKeys[i].Visible=true;
@@ -182,7 +182,7 @@ namespace LogiGamer{
 			rKeyDevice.Close();
 			
 			// Associated Apps should always be read after button values
-			rKeyScheme=Microsoft.Win32.Registry.CurrentUser.OpenSubKey(REGKEY_SCHEMES+profileName);
+			rKeyScheme=Microsoft.Win32.Registry.CurrentUser.OpenSubKey(REGKEY_SCHEME+profileName);
 
 			int keyCount=rKeyScheme.ValueCount;
 			
@@ -265,7 +265,7 @@ namespace LogiGamer{
 			
 			this.StatusBar=this.StatusBar+"\r\n"+"Deleting Profile...";
 			
-			RegistryKey rKeySchemes = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(REGKEY_SCHEMES,true);
+			RegistryKey rKeySchemes = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(REGKEY_SCHEME,true);
 
 			// Removes the whole profile, its device button keys included.
 			rKeySchemes.DeleteSubKeyTree(profileName);
@@ -312,7 +312,7 @@ namespace LogiGamer{
 			RegistryKey rootKey = Microsoft.Win32.Registry.CurrentUser;
 			
 			//set handle to profile we are saving
-			RegistryKey currentKey=rootKey.OpenSubKey(REGKEY_SCHEMES+profileName,true);
+			RegistryKey currentKey=rootKey.OpenSubKey(REGKEY_SCHEME+profileName,true);
 			
 			int subKeyCount=0;
 			
@@ -364,7 +364,7 @@ namespace LogiGamer{
 			currentKey.Close();
 			
 			//set handle to device key
-			RegistryKey rKeyDevice=rootKey.OpenSubKey(REGKEY_SCHEMES+profileName+REGKEY_SETTINGS2+mouseDeviceReg[currentMouse]+"\\0001\\Assignments",true);
+			RegistryKey rKeyDevice=rootKey.OpenSubKey(REGKEY_SCHEME+profileName+REGKEY_SETTINGS2+mouseDeviceReg[currentMouse]+"\\0001\\Assignments",true);
 			
 			XmlDocument xdExtractor =new XmlDocument();
 
@@ -459,7 +459,7 @@ namespace LogiGamer{
 				this.profileSave(profileName);
 			}
 			
-			RegistryKey rKeyLogi=Microsoft.Win32.Registry.CurrentUser.OpenSubKey(REGKEY_SCHEMES,true);
+			RegistryKey rKeyLogi=Microsoft.Win32.Registry.CurrentUser.OpenSubKey(REGKEY_SCHEME,true);
 
 			// The driver reads "Current Scheme", so it must be written before the restart below.
 			rKeyLogi.SetValue("Current Scheme",profileName);
@@ -496,11 +496,11 @@ namespace LogiGamer{
 		/// </summary>
 		public void profileCopyDefaultSettings(string profileName){
 			
-			RegistryKey rKeyDefault= Microsoft.Win32.Registry.CurrentUser.OpenSubKey( REGKEY_SCHEMES+".Default\\Devices\\"+mouseDeviceReg[currentMouse]+REGKEY_SETTINGS3 );
+			RegistryKey rKeyDefault= Microsoft.Win32.Registry.CurrentUser.OpenSubKey( REGKEY_SCHEME+".Default\\Devices\\"+mouseDeviceReg[currentMouse]+REGKEY_SETTINGS3 );
 			
 			RegistryKey rKeyLogiRoot= Microsoft.Win32.Registry.CurrentUser;
 
-			RegistryKey rKeyNew=rKeyLogiRoot.OpenSubKey(REGKEY_SCHEMES+profileName+REGKEY_SETTINGS2+mouseDeviceReg[currentMouse]+REGKEY_SETTINGS3, true);
+			RegistryKey rKeyNew=rKeyLogiRoot.OpenSubKey(REGKEY_SCHEME+profileName+REGKEY_SETTINGS2+mouseDeviceReg[currentMouse]+REGKEY_SETTINGS3, true);
 			
 			string [] valueNames;
 			
@@ -738,7 +738,7 @@ namespace LogiGamer{
 			int index=0;
 
 			//Open root key
-			RegistryKey rKeyLogiRoot = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(REGKEY_SCHEMES);
+			RegistryKey rKeyLogiRoot = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(REGKEY_SCHEME);
 			
 			//Open the schemes folder in CU
 			profileNames=rKeyLogiRoot.GetSubKeyNames();
@@ -800,7 +800,7 @@ namespace LogiGamer{
 			int IconIndex=0;
 
 			//Open root key
-			RegistryKey rKeyLogiRoot = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(REGKEY_SCHEMES);
+			RegistryKey rKeyLogiRoot = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(REGKEY_SCHEME);
 			
 			//Open the schemes folder in CU
 			profileNames=rKeyLogiRoot.GetSubKeyNames();
@@ -852,10 +852,10 @@ namespace LogiGamer{
 			RegistryKey rootKeyMX300;
 			RegistryKey rootKeyMXWings;
 
-			rootKeyDefault = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(REGKEY_SCHEMES+".Default\\Devices\\"+mouseDeviceReg[0]);
-			rootKeyMX700 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(REGKEY_SCHEMES+"\\.Default\\Devices\\"+mouseDeviceReg[1]);
-			rootKeyMXWings = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(REGKEY_SCHEMES+"\\.Default\\Devices\\"+mouseDeviceReg[2]);
-			rootKeyMX300 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(REGKEY_SCHEMES+"\\.Default\\Devices\\"+mouseDeviceReg[3]);
+			rootKeyDefault = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(REGKEY_SCHEME+".Default\\Devices\\"+mouseDeviceReg[0]);
+			rootKeyMX700 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(REGKEY_SCHEME+"\\.Default\\Devices\\"+mouseDeviceReg[1]);
+			rootKeyMXWings = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(REGKEY_SCHEME+"\\.Default\\Devices\\"+mouseDeviceReg[2]);
+			rootKeyMX300 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(REGKEY_SCHEME+"\\.Default\\Devices\\"+mouseDeviceReg[3]);
 
 			// Later checks overwrite earlier ones; the order 0, 1, 3, 2 means index 2 wins when
 			// both 2 and 3 are present.

@@ -48,7 +48,7 @@ using System.Diagnostics;
 				// For the three button optical mouse the labels are reordered, and each label's
 				// Tag and Text are reset to its new slot, so Tag 1 now sits on labelBtn5 and shows
 				// "2".
-				if(currentMouse == (int)ProfileCmp.Logitech3ButtonOptical) // 3 button case - LABEL REORDERING
+				if(currentMouse == (int)MouseTypes.MX510) // 3 button case - LABEL REORDERING
 				{
 					btnLabels[0] = labelBtn1;
 					btnLabels[1] = labelBtn5;
@@ -100,7 +100,7 @@ using System.Diagnostics;
 				// The path order must match the label order above: a hit on btnPaths[i] highlights
 				// btnLabels[i] and opens comboButtons[i], so reordering one without the other
 				// points clicks at the wrong button.
-				if(currentMouse != (int)ProfileCmp.Logitech3ButtonOptical)  // not Logitech 3 button
+				if(currentMouse != (int)MouseTypes.MX510)  // not Logitech 3 button
 				{
 					btnPaths = new GraphicsPath[NUMBUTTONS];
 					btnPaths[0] = new GraphicsPath();

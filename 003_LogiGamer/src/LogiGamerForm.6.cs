@@ -193,35 +193,35 @@ namespace LogiGamer
 			imageList1.TransparentColor = System.Drawing.Color.Transparent;
 			this.toolBar1 = new System.Windows.Forms.ToolBar();
 
-			imageList1.Images.Add((System.Drawing.Image) GetIcon( "Res.save"));
+			imageList1.Images.Add(GetIcon( "Res.save").ToBitmap());
 			this.toolBarBtnSave = new System.Windows.Forms.ToolBarButton();
 
-			imageList1.Images.Add((System.Drawing.Image) GetIcon( "Res.new"));
+			imageList1.Images.Add(GetIcon( "Res.new").ToBitmap());
 			this.toolBarBtnNew = new System.Windows.Forms.ToolBarButton();
 
-			imageList1.Images.Add((System.Drawing.Image) GetIcon( "Res.copy"));
+			imageList1.Images.Add(GetIcon( "Res.copy").ToBitmap());
 			this.toolBarBtnCopy = new System.Windows.Forms.ToolBarButton();
         
-			imageList1.Images.Add((System.Drawing.Image) GetIcon( "Res.del"));
+			imageList1.Images.Add(GetIcon( "Res.del").ToBitmap());
 			this.toolBarBtnDel = new System.Windows.Forms.ToolBarButton();
 
 			this.toolBarButtonSep = new System.Windows.Forms.ToolBarButton();
 
-            imageList1.Images.Add((System.Drawing.Image)GetIcon("Res.assoc"));
+            imageList1.Images.Add(GetIcon( "Res.assoc").ToBitmap());
 			this.toolBarBtnAssoc = new System.Windows.Forms.ToolBarButton();
 
-			this.imageList1.Images.Add((System.Drawing.Image) GetIcon( "Res.iconset2"));
+			this.imageList1.Images.Add(GetIcon( "Res.iconset2").ToBitmap());
             this.toolBarBtnIcon = new System.Windows.Forms.ToolBarButton();
 
             this.toolBarButtonSep4 = new System.Windows.Forms.ToolBarButton();
 
-            imageList1.Images.Add((System.Drawing.Image) GetIcon( "Res.refresh"));
+            imageList1.Images.Add(GetIcon( "Res.refresh").ToBitmap());
 			this.toolBarBtnDriver = new System.Windows.Forms.ToolBarButton();
 
-			imageList1.Images.Add((System.Drawing.Image) GetIcon( "Res.set"));
+			imageList1.Images.Add(GetIcon( "Res.set").ToBitmap());
 			this.toolBarBtnSet = new System.Windows.Forms.ToolBarButton();
         
-			imageList1.Images.Add((System.Drawing.Image) GetIcon( "Res.auto"));
+			imageList1.Images.Add(GetIcon( "Res.auto").ToBitmap());
 			this.toolBarBtnAuto = new System.Windows.Forms.ToolBarButton();
 
 

@@ -64,7 +64,7 @@ namespace LogiGamer
     /// This is the number of buttons the per-button arrays hold. buttonRegKeys has exactly this
     /// many entries, so a larger value would index past its end.
     /// </summary>
-    public int NUMBUTTONS = 8;
+    public const int NUMBUTTONS = 8;
 
     private bool autoApplyActive           = false;
     /// <summary>

@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LogiGamer.Tests
+{
+	/// <summary>
+	/// The machine the tests run the program on: the stand-in driver install (tests/run.sh sets
+	/// HOME and MONO_REGISTRY_PATH to a folder of their own), the stand-ins' log, a UI thread,
+	/// and answers for the dialogs a test reaches.
+	/// </summary>
+	static class Host
+	{
+		public static readonly string Top = Environment.GetEnvironmentVariable("LOGIGAMER_TOP");
+		public static readonly string Log = Environment.GetEnvironmentVariable("LOGIGAMER_STUB_LOG");
+		public const string Schemes = LogiGamerForm.REGKEY_SCHEME;
+
+		/// <summary>A fresh driver install, no program options, an empty stand-in log.</summary>
+		public static void Reset()
+		{
+			Run("pkill", "-x EM_EXEC");
+			Registry.CurrentUser.DeleteSubKeyTree("Software", false);
+			Registry.LocalMachine.DeleteSubKeyTree("Software", false);
+			Assert.Equal(0, Run("bash", Path.Combine(Top, "stubs/mouseware/install.sh")));
+			File.WriteAllText(Log, "");
+		}
+
+		public static string StubLog()
+		{
+			return File.Exists(Log) ? File.ReadAllText(Log) : "";
+		}
+
+		public static int Run(string file, string args)
+		{
+			Process p = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false });
+			Assert.True(p.WaitForExit(60000), file + " " + args + " did not finish");
+			return p.ExitCode;
+		}
+
+		/// <summary>Runs body on a thread of its own, as the program's UI thread.</summary>
+		public static void OnUi(Action body)
+		{
+			Exception failure = null;
+			Thread ui = new Thread(() =>
+			{
+				try { body(); }
+				catch (Exception e) { failure = e; }
+			});
+			ui.SetApartmentState(ApartmentState.STA);
+			ui.IsBackground = true;
+			ui.Start();
+			Assert.True(ui.Join(120000), "the UI thread did not finish");
+			if (failure != null)
+				throw new Exception("on the UI thread: " + failure.Message, failure);
+		}
+
+		/// <summary>The main form, built as Main builds it and shown (which loads it).</summary>
+		public static LogiGamerForm Start(params string[] args)
+		{
+			LogiGamerForm form = new LogiGamerForm(args);
+			form.Show();
+			Application.DoEvents();
+			return form;
+		}
+
+		static readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
+		static readonly List<string> seen = new List<string>();
+		static System.Windows.Forms.Timer answerTimer;
+
+		/// <summary>
+		/// Answers the next dialogs that open, one answer each, in order; Seen lists their
+		/// titles. Call on the UI thread before the action that opens them.
+		/// </summary>
+		public static void Answer(params Action<Form>[] next)
+		{
+			answers.Clear();
+			seen.Clear();
+			foreach (Action<Form> a in next)
+				answers.Enqueue(a);
+			if (answerTimer == null)
+			{
+				answerTimer = new System.Windows.Forms.Timer();
+				answerTimer.Interval = 100;
+				answerTimer.Tick += delegate
+				{
+					foreach (Form f in Application.OpenForms)
+					{
+						if (!f.Modal || !f.Visible || f.Tag as string == "answered")
+							continue;
+						f.Tag = "answered";
+						seen.Add(f.Text);
+						if (answers.Count > 0)
+							answers.Dequeue()(f);
+						else
+							f.DialogResult = DialogResult.Cancel;
+						return;
+					}
+				};
+			}
+			answerTimer.Start();
+		}
+
+		public static List<string> Seen { get { return seen; } }
+
+		/// <summary>Closes a dialog as its button for result would.</summary>
+		public static Action<Form> With(DialogResult result)
+		{
+			return f => f.DialogResult = result;
+		}
+
+		public static object Field(object o, string name)
+		{
+			return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+		}
+
+		public static T Field<T>(object o, string name)
+		{
+			return (T)Field(o, name);
+		}
+
+		public static object Call(object o, string name, params object[] args)
+		{
+			try
+			{
+				return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static,
+					null, Array.ConvertAll(args, a => a.GetType()), null).Invoke(o, args);
+			}
+			catch (TargetInvocationException e)
+			{
+				throw e.InnerException;
+			}
+		}
+
+		/// <summary>Clicks a menu item or button through its handlers.</summary>
+		public static void Click(object form, string control)
+		{
+			object c = Field(form, control);
+			if (c is MenuItem)
+				((MenuItem)c).PerformClick();
+			else
+				((Button)c).PerformClick();
+			Application.DoEvents();
+		}
+
+		public static ComboBox Combo(LogiGamerForm form, int button)
+		{
+			return Field<ComboBox[]>(form, "comboButtons")[button];
+		}
+	}
+}
