@@ -917,6 +917,12 @@ namespace LogiGamer{
 
 		private void comboProfile_SelectedIndexChanged(object sender,System.EventArgs e){
 			
+			// Mono raises SelectionChangeCommitted after this event, and not at all for the
+			// keyboard: a change the user makes asks about unsaved changes here, before the new
+			// profile is loaded over them.
+			if(!bCancelLoad && comboProfile.Focused){
+				comboProfile_SelectionChangeCommitted(sender,e);
+			}
 			if(!bCancelLoad){
 				this.profileLoad((string)comboProfile.SelectedItem);
 			}

@@ -21,7 +21,8 @@ namespace LogiGamer
 		{
 			// The selection is committed before this handler runs. On a clean profile the new
 			// selection simply stands.
-			if (false==isDirty)
+			// Asked once per change: the question may already have been answered for it.
+			if (false==isDirty || (string)comboProfile.SelectedItem==lastProfile)
 				return;
 
 			DialogResult result = MessageBox.Show("Your Current Profile \"" + lastProfile + "\" has not been saved.\nDo you want to save the profile now?",
@@ -45,6 +46,7 @@ namespace LogiGamer
 				default:
 					break;
 			}
+			lastProfile = (string)comboProfile.SelectedItem;
 		}
 
 		public bool isDirty

@@ -2,9 +2,9 @@
  * Stand-in for the mouse driver's EM_EXEC.EXE (the MouseWare driver host). Started with no
  * argument it runs as the driver: it notes the profile the registry names as "Current Scheme"
  * and waits until it is told to quit. "/Q" tells the running driver to quit and waits for it.
- * Started under its Windows name EM_EXEC.EXE it runs again as EM_EXEC, the process name
- * LogiGamer looks for. Each start and stop is written as one line to the file named by
- * LOGIGAMER_STUB_LOG (standard error when unset).
+ * Started under its Windows name EM_EXEC.EXE it starts the driver from the copy named EM_EXEC
+ * beside it, so the process has the name LogiGamer looks for, and returns. Each start and stop
+ * is written as one line to the file named by LOGIGAMER_STUB_LOG (standard error when unset).
  */
 #include <ctype.h>
 #include <dirent.h>
@@ -96,13 +96,6 @@ int main(int argc, char **argv)
 	ssize_t n = readlink("/proc/self/exe", self, sizeof self - 1);
 	const char *name = strrchr(argv[0], '/') ? strrchr(argv[0], '/') + 1 : argv[0];
 
-	if (strcmp(name, "EM_EXEC") != 0 && n > 0) {
-		self[n] = 0;
-		strcpy(strrchr(self, '/') + 1, "EM_EXEC");
-		argv[0] = self;
-		execv(self, argv);
-	}
-
 	if (argc > 1 && strcasecmp(argv[1], "/Q") == 0) {
 		pid_t pids[64];
 		int count = driver_pids(pids, 64);
@@ -111,6 +104,23 @@ int main(int argc, char **argv)
 		for (int tries = 0; tries < 100 && driver_pids(pids, 64) > 0; tries++)
 			usleep(50000);
 		stub_log("EM_EXEC /Q: %d driver process(es) told to quit", count);
+		return 0;
+	}
+
+	/* Under its Windows name it starts the driver, as EM_EXEC in a process of its own, and
+	 * returns once the driver runs. */
+	if (strcmp(name, "EM_EXEC") != 0 && n > 0) {
+		pid_t pids[64];
+		self[n] = 0;
+		strcpy(strrchr(self, '/') + 1, "EM_EXEC");
+		argv[0] = self;
+		if (fork() == 0) {
+			setsid();
+			execv(self, argv);
+			_exit(1);
+		}
+		for (int tries = 0; tries < 100 && driver_pids(pids, 64) == 0; tries++)
+			usleep(10000);
 		return 0;
 	}
 

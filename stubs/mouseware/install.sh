@@ -8,7 +8,7 @@ here=$(cd "$(dirname "$0")" && pwd)
 mw=${MOUSEWARE_DIR:-$HOME/MouseWare}
 mkdir -p "$mw/System"
 gcc -O2 -o "$mw/System/EM_EXEC.EXE" "$here/em_exec.c"
-ln -sf EM_EXEC.EXE "$mw/System/EM_EXEC"
+cp "$mw/System/EM_EXEC.EXE" "$mw/System/EM_EXEC"
 tmp=$(mktemp -d)
 sed "s|@MOUSEWARE_DIR@|$mw|" "$here/MouseWare.reg" > "$tmp/setup.reg"
 iconv -f UTF-16 -t UTF-8 "$here/../../003_LogiGamer/src/LogiGamerEnable.reg" | sed 's/_TEMP_/.Default/' > "$tmp/default.reg"

@@ -45,6 +45,23 @@ namespace LogiGamer.Tests
 			return p.ExitCode;
 		}
 
+		/// <summary>Runs a program that talks to the UI thread's windows (through X), keeping
+		/// them answering until it is done; returns what it printed.</summary>
+		public static string RunPumping(string file, string args)
+		{
+			Process p = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true });
+			string output = "";
+			p.OutputDataReceived += (s, e) => { if (e.Data != null) output += e.Data + "\n"; };
+			p.BeginOutputReadLine();
+			for (int i = 0; i < 200 && !p.HasExited; i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(25);
+			}
+			Assert.True(p.WaitForExit(1000), file + " " + args + " did not finish");
+			return output;
+		}
+
 		/// <summary>Runs body on a thread of its own, as the program's UI thread.</summary>
 		public static void OnUi(Action body)
 		{
@@ -57,7 +74,7 @@ namespace LogiGamer.Tests
 			ui.SetApartmentState(ApartmentState.STA);
 			ui.IsBackground = true;
 			ui.Start();
-			Assert.True(ui.Join(120000), "the UI thread did not finish");
+			Assert.True(ui.Join(60000), "the UI thread did not finish");
 			if (failure != null)
 				throw new Exception("on the UI thread: " + failure.Message, failure);
 		}
@@ -74,6 +91,7 @@ namespace LogiGamer.Tests
 		static readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
 		static readonly List<string> seen = new List<string>();
 		static System.Windows.Forms.Timer answerTimer;
+		static Thread answerThread;
 
 		/// <summary>
 		/// Answers the next dialogs that open, one answer each, in order; Seen lists their
@@ -85,8 +103,10 @@ namespace LogiGamer.Tests
 			seen.Clear();
 			foreach (Action<Form> a in next)
 				answers.Enqueue(a);
-			if (answerTimer == null)
+			// A timer ticks on the thread that made it: one for each test's UI thread.
+			if (answerTimer == null || answerThread != Thread.CurrentThread)
 			{
+				answerThread = Thread.CurrentThread;
 				answerTimer = new System.Windows.Forms.Timer();
 				answerTimer.Interval = 100;
 				answerTimer.Tick += delegate
@@ -131,7 +151,7 @@ namespace LogiGamer.Tests
 			try
 			{
 				return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static,
-					null, Array.ConvertAll(args, a => a.GetType()), null).Invoke(o, args);
+					null, Array.ConvertAll(args, a => a == null ? typeof(object) : a.GetType()), null).Invoke(o, args);
 			}
 			catch (TargetInvocationException e)
 			{
@@ -146,7 +166,7 @@ namespace LogiGamer.Tests
 			if (c is MenuItem)
 				((MenuItem)c).PerformClick();
 			else
-				((Button)c).PerformClick();
+				typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
 			Application.DoEvents();
 		}
 

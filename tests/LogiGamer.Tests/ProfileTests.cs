@@ -1,0 +1,380 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using melriLin;
+using Xunit;
+
+namespace LogiGamer.Tests
+{
+	/// <summary>The profile jobs: load, assign, save, apply, new, copy, delete, settings, apps,
+	/// icons, clipboard and refresh, each run through the main form as a user runs it.</summary>
+	public class ProfileTests
+	{
+		const string Device = @"\Devices\BAB03DA4_0001\CurrentSetting\0001";
+
+		static RegistryKey Profile(string name, bool writable = false)
+		{
+			return Registry.CurrentUser.OpenSubKey(Host.Schemes + name, writable);
+		}
+
+		static string Assignment(string profile, string button)
+		{
+			return Profile(profile + Device + @"\Assignments\" + button).GetSubKeyNames().Single();
+		}
+
+		/// <summary>A second profile, "game", made from .default with button 1 on Zoom and one
+		/// associated program.</summary>
+		static void MakeGameProfile()
+		{
+			RegistryUtils.CopyKey(Profile(".default"), Registry.CurrentUser.CreateSubKey(Host.Schemes + "game"));
+			RegistryKey left = Profile("game" + Device + @"\Assignments\LeftMouseShortClick", true);
+			left.DeleteSubKeyTree("click");
+			left.CreateSubKey("zoom").SetValue("Command", "Zoom");
+			Profile("game", true).SetValue("application", "quake3");
+		}
+
+		static void Pick(LogiGamerForm form, string profile)
+		{
+			ComboBox combo = Host.Field<ComboBox>(form, "comboProfile");
+			Host.Call(form, "comboProfile_DropDown", null, EventArgs.Empty);
+			combo.Focus();
+			combo.SelectedItem = profile;
+			Application.DoEvents();
+		}
+
+		static Action<Form> Type(string text)
+		{
+			return f =>
+			{
+				f.Controls.OfType<TextBox>().First().Text = text;
+				f.DialogResult = DialogResult.OK;
+			};
+		}
+
+		/// <summary>Releases key in the Keystroke dialog's box, then presses OK.</summary>
+		static Action<Form> PressKey(Keys key)
+		{
+			return f =>
+			{
+				melriLin.TextBoxKeyStroke box = Host.Field<melriLin.TextBoxKeyStroke>(f, "textBoxKeyStroke");
+				object[] message = { Message.Create(box.Handle, 0x0101, (IntPtr)(int)key, IntPtr.Zero) };
+				typeof(melriLin.TextBoxKeyStroke).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, message);
+				Host.Field<Button>(f, "btnOk").PerformClick();
+			};
+		}
+
+		[Fact]
+		public void PickingAProfileLoadsItAndLeavingUnsavedChangesAsks()
+		{
+			Host.Reset();
+			MakeGameProfile();
+			Host.OnUi(() =>
+			{
+				LogiGamerForm form = Host.Start();
+				ComboBox profiles = Host.Field<ComboBox>(form, "comboProfile");
+				Pick(form, "game");
+				Assert.Equal("Zoom", Host.Combo(form, 0).SelectedItem);
+				Assert.Contains("\"quake3\"", Host.Field<MenuItemEx>(form, "menuProfileApp").Text2);
+
+				Host.Combo(form, 1).SelectedItem = "Unassigned";
+				Assert.True(form.isDirty);
+				Host.Answer(Host.With(DialogResult.Cancel));
+				Pick(form, ".default");
+				Assert.Equal(new[] { "Save changes?" }, Host.Seen);
+				Assert.Equal("game", profiles.SelectedItem);
+				Assert.Equal("Unassigned", Host.Combo(form, 1).SelectedItem);
+
+				Host.Answer(Host.With(DialogResult.Yes));
+				Pick(form, ".default");
+				Assert.Equal("Click", Host.Combo(form, 0).SelectedItem);
+				Assert.False(form.isDirty);
+				form.Close();
+			});
+			Assert.Equal("unassigned", Assignment("game", "FIFTHMouseShortClick"));
+		}
+
+		[Fact]
+		public void KeystrokeAssignmentIsCapturedSavedAndLoadedBack()
+		{
+			Host.Reset();
+			Host.OnUi(() =>
+			{
+				LogiGamerForm form = Host.Start();
+				Host.Answer(PressKey(Keys.F5));
+				Host.Combo(form, 2).SelectedIndex = (int)Buttons.Keystroke;
+				TextBox key = Host.Field<TextBox[]>(form, "textBoxKeys")[2];
+				Assert.Equal("F5", key.Text);
+				Host.Click(form, "btnSave");
+				Assert.False(form.isDirty);
+				key.Text = "";
+				form.profileLoad(".default");
+				Assert.Equal("Keystroke", Host.Combo(form, 2).SelectedItem);
+				Assert.Equal("F5", key.Text);
+				Assert.True(key.Visible);
+				form.Close();
+			});
+			RegistryKey stroke = Profile(".default" + Device + @"\Assignments\ExtraMouseShortClick\keystroke");
+			Assert.Equal("116", stroke.GetValue("VirtualKey"));
+			// No scan code was caught, so MapVirtualKey's (F5: 0x3F) plus 256 is kept.
+			Assert.Equal("319", stroke.GetValue("LParam"));
+			Assert.Equal("Keystroke", stroke.GetValue("Command"));
+			foreach (string button in new LogiGamerForm(new string[0]).buttonRegKeys)
+				Assert.Single(Profile(".default" + Device + @"\Assignments\" + button).GetSubKeyNames());
+			Assert.Contains("MapVirtualKey 116 0 -> 63", Host.StubLog());
+		}
+
+		[Fact]
+		public void DragCopiesOrSwapsAndTheContextMenuCopiesAndPastes()
+		{
+			Host.Reset();
+			Host.OnUi(() =>
+			{
+				LogiGamerForm form = Host.Start();
+				ComboBox[] combos = Host.Field<ComboBox[]>(form, "comboButtons");
+				typeof(LogiGamerForm).GetField("settingSrcIndex", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, 0);
+				Host.Call(form, "buttonDragDrop", combos[4], new DragEventArgs(null, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+				Assert.Equal("Click", combos[4].SelectedItem);
+				typeof(LogiGamerForm).GetField("settingSrcIndex", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, 1);
+				Host.Call(form, "buttonDragDrop", combos[2], new DragEventArgs(null, 4, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+				Assert.Equal("Auto Scroll", combos[1].SelectedItem);
+				Assert.Equal("Back", combos[2].SelectedItem);
+
+				typeof(LogiGamerForm).GetField("settingIndex", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, 7);
+				Host.Click(form, "menuContextSettingCopy");
+				typeof(LogiGamerForm).GetField("settingIndex", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, 3);
+				Host.Click(form, "menuContextSettingPaste");
+				Assert.Equal("Forward", combos[3].SelectedItem);
+				Assert.True(form.isDirty);
+
+				// The left button's area of the mouse picture highlights button 1's number.
+				Assert.Equal(0, form.buttonGetFromPoint(55, 30));
+				form.highlightButton(55, 30, false, false);
+				Assert.Equal(SystemColors.Highlight, Host.Field<Label[]>(form, "btnLabels")[0].BackColor);
+				Assert.Equal(-1, form.buttonGetFromPoint(2, 120));
+				form.isDirty = false;
+				form.Close();
+			});
+		}
+
+		[Fact]
+		public void ApplySetsTheCurrentSchemeAndRestartsTheDriver()
+		{
+			Host.Reset();
+			MakeGameProfile();
+			Host.OnUi(() =>
+			{
+				LogiGamerForm form = Host.Start();
+				Pick(form, "game");
+				Host.Click(form, "btnSetDefault");
+				Host.Click(form, "menuProfileApply");
+				Assert.Contains("Profile \"game\" Applied.", form.StatusBar);
+				Pick(form, ".default");
+				Host.Click(form, "btnGetDefault");
+				Assert.Equal("game", Host.Field<ComboBox>(form, "comboProfile").SelectedItem);
+				form.Close();
+			});
+			Assert.Equal("game", Registry.CurrentUser.OpenSubKey(Host.Schemes).GetValue("Current Scheme"));
+			string log = Host.StubLog();
+			Assert.Contains("EM_EXEC: driver started, Current Scheme=game", log);
+			Assert.Contains("EM_EXEC /Q: 1 driver process(es) told to quit", log);
+			Assert.Contains("MessageBeep 0", log);
+		}
+
+		[Fact]
+		public void NewProfileComesFromTheTemplateWithTheDefaultSettings()
+		{
+			Host.Reset();
+			Profile(".default" + Device + @"\Usability", true).SetValue("MouseSpeedX", "70");
+			Host.OnUi(() =>
+			{
+				LogiGamerForm form = Host.Start();
+				Host.Answer(Type("racing"));
+				Host.Click(form, "menuProfileNew");
+				Assert.Equal("racing", Host.Field<ComboBox>(form, "comboProfile").SelectedItem);
+				Assert.Equal("Click", Host.Combo(form, 0).SelectedItem);
+				Assert.True(form.isDirty);
+				form.isDirty = false;
+				form.Close();
+			});
+			Assert.Equal("70", Profile("racing" + Device + @"\Usability").GetValue("MouseSpeedX"));
+			Assert.Equal("scrolldown", Assignment("racing", "EightMouseShortClick"));
+		}
+
+		[Fact]
+		public void CopyMakesTheSameProfileUnderTheNewName()
+		{
+			Host.Reset();
+			MakeGameProfile();
+			Host.OnUi(() =>
+			{
+				LogiGamerForm form = Host.Start();
+				Pick(form, "game");
+				Host.Answer(Type("game two"));
+				Host.Click(form, "menuProfileCopy");
+				Assert.Equal("game two", Host.Field<ComboBox>(form, "comboProfile").SelectedItem);
+				Assert.Equal("Zoom", Host.Combo(form, 0).SelectedItem);
+				form.Close();
+			});
+			Assert.Equal("zoom", Assignment("game two", "LeftMouseShortClick"));
+			Assert.Equal("quake3", Profile("game two").GetValue("application"));
+		}
+
+		[Fact]
+		public void DeleteAsksRefusesDefaultAndReappliesDefaultWhenTheDefaultGoes()
+		{
+			Host.Reset();
+			MakeGameProfile();
+			Registry.CurrentUser.OpenSubKey(Host.Schemes, true).SetValue("Current Scheme", "game");
+			Host.OnUi(() =>
+			{
+				LogiGamerForm form = Host.Start();
+				Host.Answer(Host.With(DialogResult.OK));
+				Assert.False(form.profileDelete(".default"));
+				Assert.Equal(new[] { "Warning" }, Host.Seen);
+
+				Host.Answer(Host.With(DialogResult.No));
+				Assert.False(form.profileDelete("game"));
+				Assert.NotNull(Profile("game"));
+
+				Host.Answer(Host.With(DialogResult.Yes), Host.With(DialogResult.OK));
+				Host.Click(form, "menuProfileDelete");
+				Assert.Equal(new[] { "Delete Profile ?", "Profile Deleted" }, Host.Seen);
+				Assert.DoesNotContain("game", Host.Field<ComboBox>(form, "comboProfile").Items.Cast<object>());
+				form.Close();
+			});
+			Assert.Null(Profile("game"));
+			Assert.NotNull(Profile(".default"));
+			Assert.Equal(".Default", Registry.CurrentUser.OpenSubKey(Host.Schemes).GetValue("Current Scheme"));
+			Assert.Contains("EM_EXEC: driver started, Current Scheme=.Default", Host.StubLog());
+		}
+
+		[Fact]
+		public void SettingsAreEditedAndCopiedFromDefault()
+		{
+			Host.Reset();
+			MakeGameProfile();
+			Profile(".default" + Device + @"\Usability", true).SetValue("DoubleClickTime", "900");
+			Host.OnUi(() =>
+			{
+				LogiGamerForm form = Host.Start();
+				Pick(form, "game");
+				Host.Answer(f =>
+				{
+					Assert.Equal(50m, Host.Field<NumericUpDown>(f, "numericUpDownX").Value);
+					Host.Field<NumericUpDown>(f, "numericUpDownX").Value = 80;
+					Host.Field<ComboBox>(f, "comboBoxAccel").Text = "High";
+					Host.Field<Button>(f, "btnOk").PerformClick();
+				});
+				Host.Click(form, "menuProfileSettings");
+				RegistryKey usability = Profile("game" + Device + @"\Usability");
+				Assert.Equal("80", usability.GetValue("MouseSpeedX"));
+				Assert.Equal("High", usability.GetValue("Acceleration"));
+				Host.Click(form, "menuProfileCopySettings");
+				usability = Profile("game" + Device + @"\Usability");
+				Assert.Equal("900", usability.GetValue("DoubleClickTime"));
+				Assert.Equal("50", usability.GetValue("MouseSpeedX"));
+				form.Close();
+			});
+			Assert.Contains("EM_EXEC: driver started", Host.StubLog());
+		}
+
+		[Fact]
+		public void AssociatedApplicationsAreEditedAndSaved()
+		{
+			Host.Reset();
+			Host.OnUi(() =>
+			{
+				LogiGamerForm form = Host.Start();
+				Host.Answer(f =>
+				{
+					Host.Field<TextBox>(f, "textBoxApp").Text = "ut2004.exe";
+					Host.Field<Button>(f, "btnAdd").PerformClick();
+					Host.Field<TextBox>(f, "textBoxApp").Text = "quake3";
+					Host.Field<Button>(f, "btnAdd").PerformClick();
+					Host.Field<Button>(f, "btnOk").PerformClick();
+				});
+				Host.Click(form, "menuProfileApp");
+				Assert.True(form.isDirty);
+				Assert.Contains("\"ut2004\",\"quake3\"", Host.Field<MenuItemEx>(form, "menuProfileApp").Text2);
+				Host.Click(form, "menuProfileSave");
+				form.Close();
+			});
+			Assert.Equal("ut2004", Profile(".default").GetValue("application"));
+			Assert.Equal("quake3", Profile(".default").GetValue("application1"));
+		}
+
+		[Fact]
+		public void ProfileIconIsPickedFromAProgramSavedAndCleared()
+		{
+			Host.Reset();
+			string exe = typeof(LogiGamerForm).Assembly.Location;
+			Host.OnUi(() =>
+			{
+				LogiGamerForm form = Host.Start();
+				Host.Answer(f =>
+				{
+					Host.Field<TextBox>(f, "textBoxFile").Text = exe;
+					Host.Call(f, "iconsShow", 0);
+					Host.Field<Button>(f, "btnOk").PerformClick();
+				});
+				Host.Click(form, "menuProfileIconSet");
+				Assert.NotNull(Host.Field<System.Collections.Hashtable>(form, "iconList")[".default"]);
+				Host.Click(form, "menuProfileSave");
+				Assert.Equal(exe, Profile(".default").GetValue("iconFile"));
+				Host.Click(form, "menuProfileIconClear");
+				Assert.Null(Host.Field<System.Collections.Hashtable>(form, "iconList")[".default"]);
+				form.Close();
+			});
+			Assert.Null(Profile(".default").GetValue("iconFile"));
+		}
+
+		[Fact]
+		public void IconsAreReadFromIcoAndProgramFiles()
+		{
+			string exe = typeof(LogiGamerForm).Assembly.Location;
+			Assert.Equal(1, ExtractIconUtil.GetIconCount(exe));
+			Assert.Equal(16, ExtractIconUtil.GetSmallIcon(exe, 0).Width);
+			Assert.Null(ExtractIconUtil.GetSmallIcon(exe, 1));
+			string ico = Path.Combine(Host.Top, "003_LogiGamer/src/Res/placeholder.ico");
+			Assert.Equal(16, ExtractIconUtil.GetSmallIcon(ico, 0).Height);
+			Assert.Equal(0, ExtractIconUtil.GetIconCount(typeof(Host).Assembly.Location));
+		}
+
+		[Fact]
+		public void ProfileIsCopiedToTheClipboardAsTextAndImage()
+		{
+			Host.Reset();
+			Host.OnUi(() =>
+			{
+				LogiGamerForm form = Host.Start();
+				Host.Click(form, "menuProfilesClipboardText");
+				string text = Clipboard.GetText();
+				Assert.StartsWith("LogiGamer \".default\" Profile - MX500", text);
+				Assert.Contains("5- Context Menu\r\n", text);
+				// Mono offers a picture on the clipboard to other programs only, as an X pixmap.
+				Host.Click(form, "menuProfilesClipboardBitmap");
+				Assert.Contains("PIXMAP", Host.RunPumping("xclip", "-o -selection clipboard -t TARGETS"));
+				form.Close();
+			});
+		}
+
+		[Fact]
+		public void RefreshListsProfilesAddedMeanwhile()
+		{
+			Host.Reset();
+			Host.OnUi(() =>
+			{
+				LogiGamerForm form = Host.Start();
+				MakeGameProfile();
+				Assert.DoesNotContain("game", Host.Field<ComboBox>(form, "comboProfile").Items.Cast<object>());
+				Host.Click(form, "btnProfilesAvail");
+				Assert.Contains("game", Host.Field<ComboBox>(form, "comboProfile").Items.Cast<object>());
+				form.Close();
+			});
+		}
+	}
+}
