@@ -798,7 +798,7 @@ using System.Diagnostics;
 					{
 						// load dlg with keystroke instance
 						keyDlg = new KeystrokeDlg();	// new DialogForm
-						keyDlg.mouseButtonNumber = btnNumber;
+						keyDlg.mouseButtonNumber = btnNumber + 1;
 						keyDlg.keystroke = keystrokes[btnNumber];
 						// Cancel returns before isDirty is set; keystrokeUpdate above has already
 						// marked the profile dirty anyway.

@@ -288,7 +288,7 @@ namespace LogiGamer
 				return;
 
 			KeystrokeDlg myKeyStrokeForm = new KeystrokeDlg();
-			myKeyStrokeForm.mouseButtonNumber=i;
+			myKeyStrokeForm.mouseButtonNumber=i+1;
 			myKeyStrokeForm.keystroke = keystrokes[i];
 
 			if (myKeyStrokeForm.ShowDialog()==DialogResult.Cancel)

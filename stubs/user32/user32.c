@@ -3,9 +3,10 @@
  * MessageBeep, PlaySound, GetSystemMenu, InsertMenuItem, MapVirtualKey, SendInput and
  * FlashWindow. LogiGamer.exe.config maps those DLL names here. Each call is written as one
  * line to the file named by LOGIGAMER_STUB_LOG (standard error when unset), so a run can be
- * checked afterwards. MapVirtualKey really maps keys; SendInput types the key into the X
- * display through the XTest extension when one is there.
+ * checked afterwards. MapVirtualKey really maps keys; SendInput hands the key to the window
+ * that has the keyboard focus.
  */
+#define _GNU_SOURCE
 #include <stdarg.h>
 #include <stdint.h>
 #include <stdio.h>
@@ -128,55 +129,53 @@ int FlashWindow(void *hwnd, uint64_t invert)
 	return 1;
 }
 
-/* X keysyms of the keys KeystrokeDlg sends: F13-F24 and the browser/media keys. */
-static unsigned long vk_to_keysym(int vk)
+#define INPUT_KEYBOARD 1
+#define KEYEVENTF_EXTENDEDKEY 0x0001
+#define KEYEVENTF_KEYUP 0x0002
+#define WM_KEYDOWN 0x0100
+#define WM_KEYUP 0x0101
+
+/* Posts a key message to the window that has the keyboard focus, through the message queue
+ * of Mono's Windows Forms (this library runs inside the Mono process that calls it). */
+static int post_key(int vk, int flags)
 {
-	static const unsigned long browser[] = {
-		0x1008FF26, 0x1008FF27, 0x1008FF29, 0x1008FF28, 0x1008FF1B, 0x1008FF30, 0x1008FF18,
-		0x1008FF12, 0x1008FF11, 0x1008FF13, 0x1008FF17, 0x1008FF16, 0x1008FF15, 0x1008FF14,
-		0x1008FF19, 0x1008FF32, 0x1008FF33, 0x1008FF1D,
-	};
-	if (vk >= 0x70 && vk <= 0x87)
-		return 0xFFBE + (vk - 0x70);
-	if (vk >= 0xA6 && vk <= 0xB7)
-		return browser[vk - 0xA6];
-	return 0;
+	void *(*image_loaded)(const char *) = dlsym(RTLD_DEFAULT, "mono_image_loaded");
+	void *(*class_from_name)(void *, const char *, const char *) = dlsym(RTLD_DEFAULT, "mono_class_from_name");
+	void *(*method_from_name)(void *, const char *, int) = dlsym(RTLD_DEFAULT, "mono_class_get_method_from_name");
+	void *(*invoke)(void *, void *, void **, void **) = dlsym(RTLD_DEFAULT, "mono_runtime_invoke");
+	void *(*unbox)(void *) = dlsym(RTLD_DEFAULT, "mono_object_unbox");
+	void *image, *xplatui, *result;
+	intptr_t focus, wparam = vk, lparam;
+	int32_t message = (flags & KEYEVENTF_KEYUP) ? WM_KEYUP : WM_KEYDOWN;
+	unsigned scan = vk >= 0 && vk < 256 ? vk_to_scan[vk] : 0;
+	void *args[4] = { &focus, &message, &wparam, &lparam };
+
+	if (!image_loaded || !class_from_name || !method_from_name || !invoke || !unbox)
+		return 0;
+	if (!(image = image_loaded("System.Windows.Forms")) ||
+	    !(xplatui = class_from_name(image, "System.Windows.Forms", "XplatUI")))
+		return 0;
+	result = invoke(method_from_name(xplatui, "GetFocus", 0), NULL, NULL, NULL);
+	focus = result ? *(intptr_t *)unbox(result) : 0;
+	if (!focus)
+		return 0;
+	/* Repeat count 1, the scan code, the extended-key bit; a release also has the previous
+	 * state and transition bits set. */
+	lparam = 1 | (scan << 16) | ((flags & KEYEVENTF_EXTENDEDKEY) ? 1 << 24 : 0) |
+		((flags & KEYEVENTF_KEYUP) ? 0xC0000000u : 0);
+	invoke(method_from_name(xplatui, "PostMessage", 4), NULL, args, NULL);
+	return 1;
 }
 
-#define INPUT_KEYBOARD 1
-#define KEYEVENTF_KEYUP 0x0002
-
-/* Types each keyboard input into the X display named by DISPLAY with XTest. X drops the
- * release of a key that is not down, so a key-up input is sent as a press and a release,
- * which is what the window that has the focus then sees. */
+/* Hands each keyboard input to the focused window, as Windows does with injected input. */
 uint32_t SendInput(uint32_t count, struct INPUT *inputs, int size)
 {
-	void *x11 = dlopen("libX11.so.6", RTLD_NOW), *xtst = dlopen("libXtst.so.6", RTLD_NOW);
-	void *(*open_display)(const char *) = x11 ? dlsym(x11, "XOpenDisplay") : NULL;
-	unsigned char (*keysym_to_keycode)(void *, unsigned long) = x11 ? dlsym(x11, "XKeysymToKeycode") : NULL;
-	int (*flush)(void *) = x11 ? dlsym(x11, "XFlush") : NULL;
-	int (*close_display)(void *) = x11 ? dlsym(x11, "XCloseDisplay") : NULL;
-	int (*fake_key)(void *, unsigned int, int, unsigned long) = xtst ? dlsym(xtst, "XTestFakeKeyEvent") : NULL;
-	void *display = open_display && fake_key ? open_display(NULL) : NULL;
 	uint32_t sent = 0;
-
 	for (uint32_t i = 0; i < count; i++) {
 		struct INPUT *in = (struct INPUT *)((char *)inputs + (size_t)i * size);
-		unsigned long keysym = vk_to_keysym((unsigned short)in->wVk);
-		unsigned int keycode = display && keysym ? keysym_to_keycode(display, keysym) : 0;
-		if (in->type != INPUT_KEYBOARD || !keycode) {
-			stub_log("SendInput vk=%d flags=0x%x not sent", in->wVk, in->dwFlags);
-			continue;
-		}
-		if (in->dwFlags & KEYEVENTF_KEYUP)
-			fake_key(display, keycode, 1, 0);
-		fake_key(display, keycode, !(in->dwFlags & KEYEVENTF_KEYUP), 0);
-		stub_log("SendInput vk=%d flags=0x%x keycode=%u", in->wVk, in->dwFlags, keycode);
-		sent++;
-	}
-	if (display) {
-		flush(display);
-		close_display(display);
+		int ok = in->type == INPUT_KEYBOARD && post_key((unsigned short)in->wVk, in->dwFlags);
+		stub_log("SendInput vk=%d flags=0x%x %s", in->wVk, in->dwFlags, ok ? "sent" : "not sent");
+		sent += ok;
 	}
 	return sent;
 }
