@@ -972,6 +972,7 @@ namespace LogiGamer{
 
 			this.Refresh();
 			
+			this.Show();
 			this.ShowInTaskbar = true;
 			notifyIcon.Visible = false;
 			this.WindowState = FormWindowState.Normal;

@@ -74,7 +74,7 @@ namespace LogiGamer.Tests
 			ui.SetApartmentState(ApartmentState.STA);
 			ui.IsBackground = true;
 			ui.Start();
-			Assert.True(ui.Join(60000), "the UI thread did not finish");
+			Assert.True(ui.Join(60000), "the UI thread did not finish; dialogs seen: " + string.Join(", ", seen));
 			if (failure != null)
 				throw new Exception("on the UI thread: " + failure.Message, failure);
 		}
@@ -92,6 +92,7 @@ namespace LogiGamer.Tests
 		static readonly List<string> seen = new List<string>();
 		static System.Windows.Forms.Timer answerTimer;
 		static Thread answerThread;
+		static Form lastTop;
 
 		/// <summary>
 		/// Answers the next dialogs that open, one answer each, in order; Seen lists their
@@ -111,20 +112,24 @@ namespace LogiGamer.Tests
 				answerTimer.Interval = 100;
 				answerTimer.Tick += delegate
 				{
+					// The dialog on top, of this thread's: each time one comes to the top it
+					// gets the next answer (a dialog under a message box gets one again).
+					Form top = null;
 					foreach (Form f in Application.OpenForms)
 					{
-						if (!f.Modal || !f.Visible || f.Tag as string == "answered")
-							continue;
-						f.Tag = "answered";
-						seen.Add(f.Text);
-						if (answers.Count > 0)
-							answers.Dequeue()(f);
-						else
-							f.DialogResult = DialogResult.Cancel;
-						return;
+						if (f.Modal && f.Visible && !f.InvokeRequired)
+							top = f;
 					}
+					if (top == null || top == lastTop)
+						return;
+					lastTop = top;
+					seen.Add(top.Text);
+					// Posted, so that a dialog the answer opens gets its own answer in turn.
+					Action<Form> answer = answers.Count > 0 ? answers.Dequeue() : With(DialogResult.Cancel);
+					top.BeginInvoke(answer, top);
 				};
 			}
+			lastTop = null;
 			answerTimer.Start();
 		}
 
@@ -138,7 +143,29 @@ namespace LogiGamer.Tests
 
 		public static object Field(object o, string name)
 		{
-			return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+			for (Type t = o.GetType(); t != null; t = t.BaseType)
+			{
+				FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+				if (field != null)
+					return field.GetValue(o);
+			}
+			throw new MissingFieldException(o.GetType().Name, name);
+		}
+
+		public static void SetField(object o, string name, object value)
+		{
+			o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(o, value);
+		}
+
+		/// <summary>Picks path in a file dialog (Mono's form of an Open or Save dialog).</summary>
+		public static Action<Form> PickFile(string path)
+		{
+			return f =>
+			{
+				object dialog = Field(f, "owner");
+				Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
+				Field<Button>(dialog, "openSaveButton").PerformClick();
+			};
 		}
 
 		public static T Field<T>(object o, string name)

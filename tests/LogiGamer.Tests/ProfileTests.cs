@@ -135,17 +135,17 @@ namespace LogiGamer.Tests
 			{
 				LogiGamerForm form = Host.Start();
 				ComboBox[] combos = Host.Field<ComboBox[]>(form, "comboButtons");
-				typeof(LogiGamerForm).GetField("settingSrcIndex", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, 0);
+				Host.SetField(form, "settingSrcIndex", 0);
 				Host.Call(form, "buttonDragDrop", combos[4], new DragEventArgs(null, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
 				Assert.Equal("Click", combos[4].SelectedItem);
-				typeof(LogiGamerForm).GetField("settingSrcIndex", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, 1);
+				Host.SetField(form, "settingSrcIndex", 1);
 				Host.Call(form, "buttonDragDrop", combos[2], new DragEventArgs(null, 4, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
 				Assert.Equal("Auto Scroll", combos[1].SelectedItem);
 				Assert.Equal("Back", combos[2].SelectedItem);
 
-				typeof(LogiGamerForm).GetField("settingIndex", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, 7);
+				Host.SetField(form, "settingIndex", 7);
 				Host.Click(form, "menuContextSettingCopy");
-				typeof(LogiGamerForm).GetField("settingIndex", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, 3);
+				Host.SetField(form, "settingIndex", 3);
 				Host.Click(form, "menuContextSettingPaste");
 				Assert.Equal("Forward", combos[3].SelectedItem);
 				Assert.True(form.isDirty);
