@@ -14,6 +14,8 @@ if [ -z "${MONO_REGISTRY_PATH:-}" ] && [ ! -w /etc/mono/registry ] && [ ! -w /et
 fi
 # Windows gives every user a desktop folder, where shortcuts go by default.
 mkdir -p "$HOME/Desktop"
+# The printer File > Print prints on (cups-pdf writes PDF files to ~/PDF).
+bash "$top/stubs/pdf-printer.sh" || true
 exe="$top/003_LogiGamer/bin/Debug/net48/LogiGamer.exe"
 [ -f "$exe" ] || dotnet build "$top/LogiGamer.slnx" >/dev/null
 if [ ! -f "${MONO_REGISTRY_PATH:-/etc/mono/registry}/LocalMachine/software/logitech/mouseware/currentversion/setup/values.xml" ]; then

@@ -11,5 +11,6 @@ trap 'pkill -x EM_EXEC || true; rm -rf "$machine"' EXIT
 export HOME=$machine/home MONO_REGISTRY_PATH=$machine/registry LOGIGAMER_STUB_LOG=$machine/stubs.log
 export PATH="$top/stubs/commands:$PATH" MONO_IOMAP=all LOGIGAMER_TOP=$top
 mkdir -p "$HOME/Desktop"
+bash "$top/stubs/pdf-printer.sh"
 cd "$top/tests/LogiGamer.Tests"
 timeout 1500 xvfb-run -a -s "-screen 0 1024x768x24" dotnet test --no-build -nologo "$@"
