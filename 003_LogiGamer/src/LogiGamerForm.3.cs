@@ -1104,7 +1104,7 @@ namespace LogiGamer{
 			}else{
 				// The path is quoted so it survives spaces; /m and /a are passed on every start
 				// with Windows.
-				rKeyLogiRoot.SetValue("LogiGamer","\""+Process.GetCurrentProcess().MainModule.FileName+"\" /m /a");
+				rKeyLogiRoot.SetValue("LogiGamer","\""+Application.ExecutablePath+"\" /m /a");
 				menuToolsStartup.Checked=true;	
 				
 			}

@@ -530,6 +530,7 @@ using System.Diagnostics;
 						if(options.bAutoFirst)
 						{
 							menuToolsAutoApply.Checked = false;
+							if(menuContextAutoApply != null)
 							menuContextAutoApply.Checked = false;
 							StatusBar = StatusBar + "\r\n" + "Stopping Auto-Apply after First profile.\r\nAuto-Apply thread STOPPED @ " + DateTime.Now.ToString();
 

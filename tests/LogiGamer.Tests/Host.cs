@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -62,19 +63,42 @@ namespace LogiGamer.Tests
 			return output;
 		}
 
-		/// <summary>Runs body on a thread of its own, as the program's UI thread.</summary>
+		static Control marshal;
+
+		/// <summary>Runs body on the UI thread: one thread with a message loop for all the tests,
+		/// as the program has one (Mono's Windows Forms does not take a new thread per test).</summary>
 		public static void OnUi(Action body)
 		{
+			if (marshal == null)
+			{
+				ManualResetEvent ready = new ManualResetEvent(false);
+				Thread ui = new Thread(() =>
+				{
+					marshal = new Control();
+					marshal.CreateControl();
+					ready.Set();
+					Application.Run();
+				});
+				ui.SetApartmentState(ApartmentState.STA);
+				ui.IsBackground = true;
+				ui.Start();
+				ready.WaitOne();
+			}
 			Exception failure = null;
-			Thread ui = new Thread(() =>
+			ManualResetEvent done = new ManualResetEvent(false);
+			marshal.BeginInvoke(new MethodInvoker(() =>
 			{
 				try { body(); }
 				catch (Exception e) { failure = e; }
-			});
-			ui.SetApartmentState(ApartmentState.STA);
-			ui.IsBackground = true;
-			ui.Start();
-			Assert.True(ui.Join(60000), "the UI thread did not finish; dialogs seen: " + string.Join(", ", seen));
+				finally
+				{
+					// A failed test leaves no window behind.
+					foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
+						f.Dispose();
+					done.Set();
+				}
+			}));
+			Assert.True(done.WaitOne(60000), "the UI thread did not finish; dialogs seen: " + string.Join(", ", seen));
 			if (failure != null)
 				throw new Exception("on the UI thread: " + failure.Message, failure);
 		}
@@ -117,7 +141,7 @@ namespace LogiGamer.Tests
 					Form top = null;
 					foreach (Form f in Application.OpenForms)
 					{
-						if (f.Modal && f.Visible && !f.InvokeRequired)
+						if (f.Modal && f.Visible)
 							top = f;
 					}
 					if (top == null || top == lastTop)
