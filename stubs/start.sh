@@ -21,6 +21,10 @@ exe="$top/003_LogiGamer/bin/Debug/net48/LogiGamer.exe"
 if [ ! -f "${MONO_REGISTRY_PATH:-/etc/mono/registry}/LocalMachine/software/logitech/mouseware/currentversion/setup/values.xml" ]; then
   bash "$top/stubs/mouseware/install.sh"
 fi
+# The help viewer Mono hands LogiGamer.chm to: xchm when installed, else the stand-in.
+export MONO_HELP_VIEWER=${MONO_HELP_VIEWER:-$(command -v xchm || echo help-viewer)}
+# Run from the program's folder, as its shortcuts do (the help file is found there).
+cd "$(dirname "$exe")"
 if [ -z "${DISPLAY:-}" ]; then
   exec xvfb-run -a -s "-screen 0 1024x768x24" mono "$exe" "$@"
 fi
