@@ -16,20 +16,7 @@
 #include <string.h>
 #include <unistd.h>
 
-static void stub_log(const char *format, ...)
-{
-	const char *path = getenv("LOGIGAMER_STUB_LOG");
-	FILE *f = path ? fopen(path, "a") : stderr;
-	va_list ap;
-	if (!f)
-		return;
-	va_start(ap, format);
-	vfprintf(f, format, ap);
-	va_end(ap);
-	fputc('\n', f);
-	if (f != stderr)
-		fclose(f);
-}
+#include "../stub_log.h"
 
 /* The "Current Scheme" value as Mono's registry keeps it for the current user. */
 static void current_scheme(char *scheme, size_t size)

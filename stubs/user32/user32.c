@@ -14,20 +14,7 @@
 #include <string.h>
 #include <dlfcn.h>
 
-static void stub_log(const char *format, ...)
-{
-	const char *path = getenv("LOGIGAMER_STUB_LOG");
-	FILE *f = path ? fopen(path, "a") : stderr;
-	va_list ap;
-	if (!f)
-		return;
-	va_start(ap, format);
-	vfprintf(f, format, ap);
-	va_end(ap);
-	fputc('\n', f);
-	if (f != stderr)
-		fclose(f);
-}
+#include "../stub_log.h"
 
 int MessageBeep(int type)
 {
