@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -73,6 +74,38 @@ namespace LogiGamer.Tests
 				Assert.True(form.IsDisposed || !form.Visible);
 			});
 			Assert.Contains("EM_EXEC /Q: 1 driver process(es) told to quit", Host.StubLog());
+		}
+
+		[Fact]
+		public void MinimizingGoesToTheTrayWhenTheOptionSaysSo()
+		{
+			Host.Reset();
+			// A window manager, which minimizes the window as a user's click on its title bar does.
+			Process wm = Process.Start(new ProcessStartInfo("openbox") { UseShellExecute = false });
+			try
+			{
+				Host.OnUi(() =>
+				{
+					LogiGamerForm form = Host.Start();
+					form.options.minimizeToSystray = true;
+					for (int i = 0; i < 100 && Host.Run("xdotool", "getactivewindow") != 0; i++)
+						System.Threading.Thread.Sleep(50);
+					string window = Host.RunPumping("xdotool", "search --name ^LogiGamer$").Trim();
+					Host.RunPumping("xdotool", "windowminimize " + window);
+					for (int i = 0; i < 100 && form.Visible; i++)
+					{
+						Application.DoEvents();
+						System.Threading.Thread.Sleep(20);
+					}
+					Assert.False(form.Visible);
+					Assert.True(Host.Field<NotifyIcon>(form, "notifyIcon").Visible);
+					form.Close();
+				});
+			}
+			finally
+			{
+				wm.Kill();
+			}
 		}
 
 		static void RegistryUtilsCopy(string from, string to)
