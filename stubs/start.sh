@@ -18,7 +18,9 @@ mkdir -p "$HOME/Desktop"
 bash "$top/stubs/pdf-printer.sh" || true
 exe="$top/003_LogiGamer/bin/Debug/net48/LogiGamer.exe"
 [ -f "$exe" ] || dotnet build "$top/LogiGamer.slnx" >/dev/null
-if [ ! -f "${MONO_REGISTRY_PATH:-/etc/mono/registry}/LocalMachine/software/logitech/mouseware/currentversion/setup/values.xml" ]; then
+# The driver's setup writes the machine's keys and the user's .Default profile.
+if [ ! -f "${MONO_REGISTRY_PATH:-/etc/mono/registry}/LocalMachine/software/logitech/mouseware/currentversion/setup/values.xml" ] ||
+   [ ! -d "$HOME/.mono/registry/CurrentUser/software/logitech/mouseware/currentversion/control center/schemes" ]; then
   bash "$top/stubs/mouseware/install.sh"
 fi
 # The help viewer Mono hands LogiGamer.chm to: xchm when installed, else the stand-in.
