@@ -208,10 +208,17 @@ namespace LogiGamer.Tests
 	/// each test class runs in a test process of its own (tests/run.sh).</summary>
 	public class UpdateTests
 	{
-		static string Check(string version, string answer)
+		/// <summary>Starts the program against an update server that has version (none when
+		/// null); asks for the check with Ctrl+W, or, when lastCheck is given, lets the daily
+		/// check at start run; waits for the answer's window.</summary>
+		static string Check(string version, string answer, DateTime? lastCheck = null)
 		{
 			Host.Reset();
-			Registry.CurrentUser.CreateSubKey(Options.REGKEY_OPTIONS).SetValue("newVersionCheck", (int)Options.NewVersionChecks.Never);
+			RegistryKey options = Registry.CurrentUser.CreateSubKey(Options.REGKEY_OPTIONS);
+			options.SetValue("newVersionCheck", (int)(lastCheck == null ? Options.NewVersionChecks.Never : Options.NewVersionChecks.Daily));
+			if (lastCheck != null)
+				options.SetValue("newVersionLastCheck", lastCheck.ToString());
+			options.Close();
 			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
 			probe.Start();
 			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
@@ -229,10 +236,13 @@ namespace LogiGamer.Tests
 			{
 				string window = Window("^LogiGamer$", before);
 				Assert.NotEqual("", window);
-				Thread.Sleep(1000);
-				Xdotool("windowfocus " + window);
-				Thread.Sleep(500);
-				Xdotool("key ctrl+w");
+				if (lastCheck == null)
+				{
+					Thread.Sleep(1000);
+					Xdotool("windowfocus " + window);
+					Thread.Sleep(500);
+					Xdotool("key ctrl+w");
+				}
 				Assert.NotEqual("", Window(answer, new string[0]));
 			}
 			finally
@@ -270,6 +280,12 @@ namespace LogiGamer.Tests
 		public void UpdateCheckOffersANewerVersion()
 		{
 			Assert.Contains("update-server GET http://home.example/version.txt", Check("9.5", "Newer Version Available"));
+		}
+
+		[Fact]
+		public void DailyUpdateCheckRunsAtStartWhenADayHasPassed()
+		{
+			Assert.Contains("update-server GET http://home.example/version.txt", Check("9.5", "Newer Version Available", DateTime.Now.AddDays(-2)));
 		}
 
 		[Fact]
