@@ -210,7 +210,7 @@ namespace LogiGamer.Tests
 	{
 		/// <summary>Starts the program against an update server that has version (none when
 		/// null); asks for the check with Ctrl+W, or, when lastCheck is given, lets the daily
-		/// check at start run; waits for the answer's window.</summary>
+		/// check at start run; waits for the answer's window, or with none for the request.</summary>
 		static string Check(string version, string answer, DateTime? lastCheck = null)
 		{
 			Host.Reset();
@@ -243,7 +243,11 @@ namespace LogiGamer.Tests
 					Thread.Sleep(500);
 					Xdotool("key ctrl+w");
 				}
-				Assert.NotEqual("", Window(answer, new string[0]));
+				if (answer != null)
+					Assert.NotEqual("", Window(answer, new string[0]));
+				for (int i = 0; i < 100 && !Host.StubLog().Contains("update-server GET"); i++)
+					Thread.Sleep(100);
+				Thread.Sleep(500);
 			}
 			finally
 			{
@@ -285,7 +289,11 @@ namespace LogiGamer.Tests
 		[Fact]
 		public void DailyUpdateCheckRunsAtStartWhenADayHasPassed()
 		{
-			Assert.Contains("update-server GET http://home.example/version.txt", Check("9.5", "Newer Version Available", DateTime.Now.AddDays(-2)));
+			DateTime lastCheck = DateTime.Now.AddDays(-2);
+			// The server has this version: the check at start is silent, and notes when it ran.
+			Assert.Contains("update-server GET http://home.example/version.txt", Check("1.0", null, lastCheck));
+			using (RegistryKey options = Registry.CurrentUser.OpenSubKey(Options.REGKEY_OPTIONS))
+				Assert.True(DateTime.Parse(options.GetValue("newVersionLastCheck").ToString()) > lastCheck.AddDays(1));
 		}
 
 		[Fact]
