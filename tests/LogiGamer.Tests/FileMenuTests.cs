@@ -88,16 +88,10 @@ namespace LogiGamer.Tests
 				{
 					LogiGamerForm form = Host.Start();
 					form.options.minimizeToSystray = true;
-					for (int i = 0; i < 100 && Host.Run("xdotool", "getactivewindow") != 0; i++)
-						System.Threading.Thread.Sleep(50);
+					Host.WaitFor(() => Host.Run("xdotool", "getactivewindow") == 0);
 					string window = Host.RunPumping("xdotool", "search --name ^LogiGamer$").Trim();
 					Host.RunPumping("xdotool", "windowminimize " + window);
-					for (int i = 0; i < 100 && form.Visible; i++)
-					{
-						Application.DoEvents();
-						System.Threading.Thread.Sleep(20);
-					}
-					Assert.False(form.Visible);
+					Assert.True(Host.WaitFor(() => !form.Visible));
 					Assert.True(Host.Field<NotifyIcon>(form, "notifyIcon").Visible);
 					form.Close();
 				});

@@ -63,6 +63,17 @@ namespace LogiGamer.Tests
 			return output;
 		}
 
+		/// <summary>Keeps the UI answering until condition holds (at most 15 s).</summary>
+		public static bool WaitFor(Func<bool> condition)
+		{
+			for (int i = 0; i < 300 && !condition(); i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+			return condition();
+		}
+
 		static Control marshal;
 
 		/// <summary>Runs body on the UI thread: one thread with a message loop for all the tests,

@@ -28,17 +28,6 @@ namespace LogiGamer.Tests
 			return (string)Registry.CurrentUser.OpenSubKey(Host.Schemes).GetValue("Current Scheme");
 		}
 
-		/// <summary>Keeps the UI answering until condition holds (at most 15 s).</summary>
-		internal static bool WaitFor(Func<bool> condition)
-		{
-			for (int i = 0; i < 300 && !condition(); i++)
-			{
-				Application.DoEvents();
-				Thread.Sleep(50);
-			}
-			return condition();
-		}
-
 		[Fact]
 		public void ShortcutsAreWrittenAndTheirArgumentsApplyAndStart()
 		{
@@ -67,14 +56,14 @@ namespace LogiGamer.Tests
 			Host.OnUi(() =>
 			{
 				LogiGamerForm form = Host.Start("game", "/q");
-				Assert.True(WaitFor(() => form.IsDisposed));
+				Assert.True(Host.WaitFor(() => form.IsDisposed));
 			});
 			Assert.Equal("game", CurrentScheme());
 
 			Host.OnUi(() =>
 			{
 				LogiGamerForm form = Host.Start("/a", "/m");
-				Assert.True(WaitFor(() => !form.Visible));
+				Assert.True(Host.WaitFor(() => !form.Visible));
 				Assert.True(Host.Field<MenuItem>(form, "menuToolsAutoApply").Checked);
 				Assert.False(Host.Combo(form, 0).Enabled);
 				Host.Click(form, "menuToolsAutoApply");
@@ -189,9 +178,9 @@ namespace LogiGamer.Tests
 				Assert.False(Host.Combo(form, 0).Enabled);
 				Assert.True(Host.Field<CheckBox>(form, "checkAutoApply").Checked);
 				Process game = StartGame();
-				Assert.True(WaitFor(() => CurrentScheme() == "game"));
+				Assert.True(Host.WaitFor(() => CurrentScheme() == "game"));
 				game.Kill();
-				Assert.True(WaitFor(() => form.StatusBar.Contains("racer application Exited")));
+				Assert.True(Host.WaitFor(() => form.StatusBar.Contains("racer application Exited")));
 				Host.Call(form, "toolBar1_ButtonClick", null, new ToolBarButtonClickEventArgs(Host.Field<ToolBarButton>(form, "toolBarBtnAuto")));
 				Assert.True(Host.Combo(form, 0).Enabled);
 				Assert.False(Host.Field<MenuItem>(form, "menuToolsAutoApply").Checked);
