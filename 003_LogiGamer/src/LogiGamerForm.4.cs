@@ -498,13 +498,15 @@ using System.Diagnostics;
 						
 						// Found it!
 						// so apply and wait for it to exit
-						profileApply(appName, false, false);
-						comboProfile.SelectedItem = appName;
+						// Applied and selected on the UI thread, which owns the controls.
+						Invoke(new MethodInvoker(delegate { profileApply(appName, false, false); comboProfile.SelectedItem = appName; }));
 
 						StatusBar = StatusBar + "\r\n" + appExec + " application detected, applied " + "\"" + appName + "\"" + " profile. " +
 							"Detection thread Suspended until \"" + appExec + "\" exits.";
-						// wait for the process to be closed
-						p.WaitForExit();
+						// wait for the process to be closed (polled: under Mono, WaitForExit returns at
+						// once for a process this one did not start)
+						while(!p.HasExited)
+							System.Threading.Thread.Sleep(options.nMonitorThreadSleepTime);
 						StatusBar = StatusBar + "\r\n" + appExec + " application Exited. Detection thread Resumed";
 						// beep sound if 'app stopped beep' checkbox
 						if(options.bAppStoppedBeep)
@@ -519,8 +521,7 @@ using System.Diagnostics;
 						// new reset to .Default if applicable on exit
 						if(options.bApplyDefault)
 						{
-							profileApply(".Default", false, false);
-							comboProfile.SelectedItem = ".Default";
+							Invoke(new MethodInvoker(delegate { profileApply(".Default", false, false); comboProfile.SelectedItem = ".Default"; }));
 							StatusBar += " - Applied Default Profile";
 						}
 

@@ -105,6 +105,12 @@ namespace LogiGamer
             get { return statusBar1.Text; }
             set
             {
+                // The Auto-Apply thread sets it too; the text box is the UI thread's to change.
+                if (statusBar1.InvokeRequired)
+                {
+                    statusBar1.Invoke(new MethodInvoker(delegate { StatusBar = value; }));
+                    return;
+                }
                 statusBar1.Text = value;
                 statusBar1.SelectionStart = statusBar1.Text.Length;
 				statusBar1.ScrollToCaret(); 

@@ -63,10 +63,10 @@ namespace LogiGamer.Tests
 			return output;
 		}
 
-		/// <summary>Keeps the UI answering until condition holds (at most 15 s).</summary>
-		public static bool WaitFor(Func<bool> condition)
+		/// <summary>Keeps the UI answering until condition holds (at most ms, 15 s unless told).</summary>
+		public static bool WaitFor(Func<bool> condition, int ms = 15000)
 		{
-			for (int i = 0; i < 300 && !condition(); i++)
+			for (int i = 0; i < ms / 50 && !condition(); i++)
 			{
 				Application.DoEvents();
 				Thread.Sleep(50);

@@ -153,13 +153,15 @@ namespace LogiGamer.Tests
 			Assert.Null(Registry.CurrentUser.OpenSubKey(Run).GetValue("LogiGamer"));
 		}
 
-		/// <summary>A program of its own name ("racer"), running until it is killed.</summary>
-		internal static Process StartGame()
+		/// <summary>A program of its own name ("racer"), started as a user starts a game (not by
+		/// this process), running until it is killed.</summary>
+		internal static void StartGame()
 		{
+			Host.Run("pkill", "-x racer");
 			string game = Path.Combine(Path.GetTempPath(), "racer");
 			File.Copy("/bin/sleep", game, true);
 			Host.Run("chmod", "+x " + game);
-			return Process.Start(new ProcessStartInfo(game, "60") { UseShellExecute = false });
+			Host.Run("bash", "-c \"" + game + " 60 &\"");
 		}
 
 		// Re-applying .Default when the program ends is left out here: Mono lists .Default as
@@ -177,9 +179,11 @@ namespace LogiGamer.Tests
 				Host.Click(form, "menuToolsAutoApply");
 				Assert.False(Host.Combo(form, 0).Enabled);
 				Assert.True(Host.Field<CheckBox>(form, "checkAutoApply").Checked);
-				Process game = StartGame();
+				StartGame();
 				Assert.True(Host.WaitFor(() => CurrentScheme() == "game"));
-				game.Kill();
+				// It waits while the program runs.
+				Assert.False(Host.WaitFor(() => form.StatusBar.Contains("racer application Exited"), 3000));
+				Host.Run("pkill", "-x racer");
 				Assert.True(Host.WaitFor(() => form.StatusBar.Contains("racer application Exited")));
 				Host.Call(form, "toolBar1_ButtonClick", null, new ToolBarButtonClickEventArgs(Host.Field<ToolBarButton>(form, "toolBarBtnAuto")));
 				Assert.True(Host.Combo(form, 0).Enabled);
