@@ -159,7 +159,7 @@ namespace melriLin {
 					Text += "Alt+";
 				}
 
-				string Ascii = KeyStroke.ToString();
+				string Ascii = ((Keys)VirtualKey).ToString();
 
 				// Shortens names such as "OemMinus" to "Minus".
 				if (Ascii.StartsWith("Oem")) {

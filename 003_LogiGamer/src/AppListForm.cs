@@ -90,6 +90,7 @@ namespace LogiGamer
 			this.Controls.Add(this.btnBrowse);
 			this.Controls.Add(this.btnOk);
 			this.Controls.Add(this.btnCancel);
+			this.ActiveControl = this.textBoxApp;
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
@@ -117,6 +118,8 @@ namespace LogiGamer
 
 		private void btnAdd_Click(object sender, System.EventArgs e)
 		{
+			// The typing stays in the box, for the next program.
+			textBoxApp.Focus();
 			string app = textBoxApp.Text.Trim();
 			if (app.ToLower().EndsWith(".exe"))
 				app = Path.GetFileNameWithoutExtension(app);

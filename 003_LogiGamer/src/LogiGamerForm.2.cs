@@ -156,7 +156,6 @@ namespace LogiGamer
 			this.comboButton1.ContextMenu = this.contextMenuSetting;
 			this.comboButton1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.comboButton1.DropDownWidth = 224;
-			this.comboButton1.ItemHeight = 13;
 			this.comboButton1.Location = new System.Drawing.Point(32, 40);
 			this.comboButton1.MaxDropDownItems = 20;
 			this.comboButton1.Name = "comboButton1";
@@ -202,7 +201,6 @@ namespace LogiGamer
 			this.comboButton2.ContextMenu = this.contextMenuSetting;
 			this.comboButton2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.comboButton2.DropDownWidth = 224;
-			this.comboButton2.ItemHeight = 13;
 			this.comboButton2.Location = new System.Drawing.Point(32, 72);
 			this.comboButton2.MaxDropDownItems = 20;
 			this.comboButton2.Name = "comboButton2";
@@ -228,7 +226,6 @@ namespace LogiGamer
 			this.comboButton3.ContextMenu = this.contextMenuSetting;
 			this.comboButton3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.comboButton3.DropDownWidth = 224;
-			this.comboButton3.ItemHeight = 13;
 			this.comboButton3.Location = new System.Drawing.Point(32, 104);
 			this.comboButton3.MaxDropDownItems = 20;
 			this.comboButton3.Name = "comboButton3";
@@ -254,7 +251,6 @@ namespace LogiGamer
 			this.comboButton4.ContextMenu = this.contextMenuSetting;
 			this.comboButton4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.comboButton4.DropDownWidth = 224;
-			this.comboButton4.ItemHeight = 13;
 			this.comboButton4.Location = new System.Drawing.Point(32, 136);
 			this.comboButton4.MaxDropDownItems = 20;
 			this.comboButton4.Name = "comboButton4";
@@ -280,7 +276,6 @@ namespace LogiGamer
 			this.comboButton5.ContextMenu = this.contextMenuSetting;
 			this.comboButton5.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.comboButton5.DropDownWidth = 224;
-			this.comboButton5.ItemHeight = 13;
 			this.comboButton5.Location = new System.Drawing.Point(32, 168);
 			this.comboButton5.MaxDropDownItems = 20;
 			this.comboButton5.Name = "comboButton5";
@@ -306,7 +301,6 @@ namespace LogiGamer
 			this.comboButton6.ContextMenu = this.contextMenuSetting;
 			this.comboButton6.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.comboButton6.DropDownWidth = 224;
-			this.comboButton6.ItemHeight = 13;
 			this.comboButton6.Location = new System.Drawing.Point(32, 200);
 			this.comboButton6.MaxDropDownItems = 20;
 			this.comboButton6.Name = "comboButton6";
@@ -332,7 +326,6 @@ namespace LogiGamer
 			this.comboButton7.ContextMenu = this.contextMenuSetting;
 			this.comboButton7.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.comboButton7.DropDownWidth = 224;
-			this.comboButton7.ItemHeight = 13;
 			this.comboButton7.Location = new System.Drawing.Point(32, 232);
 			this.comboButton7.MaxDropDownItems = 20;
 			this.comboButton7.Name = "comboButton7";
@@ -358,7 +351,6 @@ namespace LogiGamer
 			this.comboButton8.ContextMenu = this.contextMenuSetting;
 			this.comboButton8.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.comboButton8.DropDownWidth = 224;
-			this.comboButton8.ItemHeight = 13;
 			this.comboButton8.Location = new System.Drawing.Point(32, 264);
 			this.comboButton8.MaxDropDownItems = 20;
 			this.comboButton8.Name = "comboButton8";

@@ -46,7 +46,8 @@ namespace LogiGamer{
 
 			string defaultProfile=profileGetDefault();
 
-			comboProfile.SelectedItem=defaultProfile;
+			// Found without case, as the registry finds key names.
+			comboProfile.SelectedIndex=comboProfile.FindStringExact(defaultProfile);
 		}
 
 		public bool profileLoad(string profileName){
@@ -229,6 +230,9 @@ namespace LogiGamer{
 			StatusBar+="\r\n"+" Profile \""+profileName+"\" Loaded";
 			
 			isDirty=false;
+
+			// The profile the form now shows, which the unsaved-changes question names.
+			lastProfile=profileName;
 			
 			bCancelLoad=false;
 
@@ -243,7 +247,7 @@ namespace LogiGamer{
 			// default.
 			string oldDefault=profileGetDefault();
 
-			bool isDefaultDelete=(profileName==oldDefault);
+			bool isDefaultDelete=string.Equals(profileName,oldDefault,StringComparison.OrdinalIgnoreCase);
 
 			if(comboProfile.SelectedIndex==-1){
 
@@ -285,9 +289,9 @@ namespace LogiGamer{
 			//load the new default profile
 			this.profileLoad();
 			
-			this.StatusBar=this.StatusBar+"\r\n"+"Profile Deleted. The default profile \""+oldDefault+"\" has been loaded.";
+			this.StatusBar=this.StatusBar+"\r\n"+"Profile Deleted. The default profile \""+profileGetDefault()+"\" has been loaded.";
 			
-			MessageBox.Show("Profile Deleted.\nThe default profile \""+oldDefault+"\" has been loaded.","Profile Deleted",MessageBoxButtons.OK, MessageBoxIcon.Information);
+			MessageBox.Show("Profile Deleted.\nThe default profile \""+profileGetDefault()+"\" has been loaded.","Profile Deleted",MessageBoxButtons.OK, MessageBoxIcon.Information);
 			
 			return true;
 		}
@@ -478,7 +482,7 @@ namespace LogiGamer{
 				
 				for (int i=0;i<count;i++){
 					
-					if(menuProfiles.MenuItems[i].Text == profileName){
+					if(string.Equals(menuProfiles.MenuItems[i].Text,profileName,StringComparison.OrdinalIgnoreCase)){
 						menuProfiles.MenuItems[i].Checked=true;
 						
 					}else{
@@ -564,7 +568,7 @@ namespace LogiGamer{
 			profilesPopulateCombo();
 
 			//select the new profile as the current profile
-			comboProfile.SelectedItem=profileName;
+			comboProfile.SelectedIndex=comboProfile.FindStringExact(profileName);
 			
 			
 			// No selection means the new profile key did not appear, so the default profile is
@@ -597,6 +601,8 @@ namespace LogiGamer{
 			int time=Environment.TickCount;
 			
 			if(ctrl!=null){
+				// Mono's TextBox throws when text selected by keyboard is replaced.
+				if(ctrl is TextBox) ((TextBox)ctrl).SelectionLength=0;
 				ctrl.Text=ctrl.Text+"\r\n"+"Restarting Driver...";
 			}
 

@@ -381,6 +381,9 @@ using System.Diagnostics;
 				}
 
 			}
+			// The tray icon goes with the window (Mono's NotifyIcon joins no container, and one
+			// left to its finalizer hangs the program's exit).
+			if(notifyIcon != null) notifyIconDispose();
 			if(gfx != null) gfx.Dispose();
 			if(mouseGfx != null) mouseGfx.Dispose();
 		}
@@ -521,7 +524,7 @@ using System.Diagnostics;
 						// new reset to .Default if applicable on exit
 						if(options.bApplyDefault)
 						{
-							Invoke(new MethodInvoker(delegate { profileApply(".Default", false, false); comboProfile.SelectedItem = ".Default"; }));
+							Invoke(new MethodInvoker(delegate { profileApply(".Default", false, false); comboProfile.SelectedIndex = comboProfile.FindStringExact(".Default"); }));
 							StatusBar += " - Applied Default Profile";
 						}
 

@@ -210,7 +210,7 @@ namespace LogiGamer
 
 			// The registry is read once per drawn item. The default profile gets a marker icon at
 			// x=4, and a profile's own icon is drawn at x=12.
-			if (comboProfileText==profileGetDefault())
+			if (string.Equals(comboProfileText, profileGetDefault(), StringComparison.OrdinalIgnoreCase))
 				e.Graphics.DrawIcon(defIcon, 4, e.Bounds.Y);
 
 			if (iconList[comboProfileText]!=null)
@@ -315,6 +315,8 @@ namespace LogiGamer
 			if (printDialog.ShowDialog() != DialogResult.OK)
 				return;
 
+			// Mono's print dialog and preview leave their own print controller on the document.
+			printDialog.Document.PrintController = new System.Drawing.Printing.StandardPrintController();
 			printDialog.Document.Print();
 		}
 		
@@ -446,6 +448,7 @@ namespace LogiGamer
 			if (myPrintPreview.ShowDialog()==DialogResult.Cancel)
 				return;
 
+			printDocument.PrintController = new System.Drawing.Printing.StandardPrintController();
 			printDocument.Print();
 		}
 
@@ -740,7 +743,7 @@ namespace LogiGamer
 			StatusBar += "\r\nProfile \"" + profile + "\" has copied to \"" + newProfile + "\"";
 			// The combo is refilled first so that the new profile is in the list before it is
 			// selected.
-			comboProfile.SelectedItem = newProfile;
+			comboProfile.SelectedIndex = comboProfile.FindStringExact(newProfile);
 		}
 
 		private void menuProfileCopy_Click(object sender, System.EventArgs e)

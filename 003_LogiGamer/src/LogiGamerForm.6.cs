@@ -111,6 +111,8 @@ namespace LogiGamer
                     statusBar1.Invoke(new MethodInvoker(delegate { StatusBar = value; }));
                     return;
                 }
+                // Mono's TextBox throws when text selected by keyboard is replaced.
+                statusBar1.SelectionLength = 0;
                 statusBar1.Text = value;
                 statusBar1.SelectionStart = statusBar1.Text.Length;
 				statusBar1.ScrollToCaret(); 
@@ -636,9 +638,9 @@ namespace LogiGamer
 			if( settingSrcIndex == settingDstIndex )
 				return;
 
-			// Bit 4 of KeyState is the Shift key: Shift swaps the two assignments, otherwise the
-			// source is copied onto the target.
-			if( ( e.KeyState & 4 ) != 0 )
+			// Bit 4 of KeyState is the Shift key (Mono passes 0 there, and ModifierKeys says it):
+			// Shift swaps the two assignments, otherwise the source is copied onto the target.
+			if( ( e.KeyState & 4 ) != 0 || ( Control.ModifierKeys & Keys.Shift ) != 0 )
 				settingSwap( settingSrcIndex ,  settingDstIndex );
 			else
 				settingCopy( settingSrcIndex , settingDstIndex );
@@ -675,7 +677,7 @@ namespace LogiGamer
 				StatusBar = "Currently Dragging  Button " + (idx+1) + ", cannot drag and drop over self.";
 				return;
 			}			
-			else if( ( e.KeyState & 4 ) != 0 )
+			else if( ( e.KeyState & 4 ) != 0 || ( Control.ModifierKeys & Keys.Shift ) != 0 )
 			{
 				e.Effect = DragDropEffects.Move;
 				StatusBar = "Swap button " + (settingSrcIndex+1) + " assigment with button " + (idx+1) + "\r\nRelease the Shift key to Copy assignment instead of Swap" ;

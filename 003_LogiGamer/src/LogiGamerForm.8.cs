@@ -18,6 +18,9 @@ namespace LogiGamer
 
 		private void LogiGamerForm_Load(object sender, System.EventArgs e)
 		{
+			// The start runs once: Mono raises Load again whenever the window's handle is remade
+			// (setting ShowInTaskbar, when going to the tray and back, remakes it).
+			Load -= new EventHandler(LogiGamerForm_Load);
 			options.Load();
 			currentMouse = getCurrentMouse();
 
@@ -78,10 +81,12 @@ namespace LogiGamer
 					default: profile = arg; break;
 				}
 			}
-			if (profile != null)
+			// Only a profile the list holds (found without case, as the registry finds it).
+			int found = profile == null ? -1 : comboProfile.FindStringExact(profile);
+			if (found != -1)
 			{
-				profileApply(profile, false, options.bDriverBeep);
-				comboProfile.SelectedItem = profile;
+				profileApply(comboProfile.Items[found].ToString(), false, options.bDriverBeep);
+				comboProfile.SelectedIndex = found;
 			}
 			if (quit)
 			{

@@ -586,7 +586,6 @@ namespace LogiGamer
             // 
             this.comboPattern.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboPattern.DropDownWidth = 168;
-            this.comboPattern.ItemHeight = 13;
             this.comboPattern.Location = new System.Drawing.Point(192, 56);
             this.comboPattern.MaxDropDownItems = 15;
             this.comboPattern.Name = "comboPattern";
@@ -609,7 +608,6 @@ namespace LogiGamer
             // 
             this.comboDashStyle.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboDashStyle.DropDownWidth = 168;
-            this.comboDashStyle.ItemHeight = 13;
             this.comboDashStyle.Location = new System.Drawing.Point(192, 88);
             this.comboDashStyle.MaxDropDownItems = 15;
             this.comboDashStyle.Name = "comboDashStyle";
@@ -1342,7 +1340,6 @@ namespace LogiGamer
             // comboNewVerCheck
             // 
             this.comboNewVerCheck.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboNewVerCheck.ItemHeight = 13;
             this.comboNewVerCheck.Items.AddRange(new object[] {
             "Daily",
             "Weekly",

@@ -20,6 +20,9 @@ namespace LogiGamer
 		{
 			mainForm = form;
 			InitializeComponent();
+			// Mono's print dialog leaves its own print controller on the document, which the
+			// preview would print through instead of drawing the page.
+			form.printDocument.PrintController = new System.Drawing.Printing.StandardPrintController();
 			printPreviewControl.Document = form.printDocument;
 			printPreviewControl.UseAntiAlias = form.options.bPreviewAntiAlias;
 		}

@@ -49,12 +49,23 @@ namespace LogiGamer.Tests
 			Host.OnUi(() =>
 			{
 				LogiGamerForm form = Host.Start();
+				int height = form.Height;
+				Host.Combo(form, 1).SelectedItem = "Unassigned";
 				// The system menu's "Minimize to System Tray" item, as Windows reports its click.
 				Message command = Message.Create(form.Handle, 0x0112, (IntPtr)39434, IntPtr.Zero);
 				typeof(Form).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { command });
 				Assert.False(form.Visible);
 				Assert.True(Host.Field<NotifyIcon>(form, "notifyIcon").Visible);
+				Host.Field<ContextMenu>(form, "contextMenuNotify").MenuItems.Cast<MenuItem>().First(m => m.Text == "&Show").PerformClick();
+				Application.DoEvents();
+				Assert.True(form.Visible);
+				Assert.Null(Host.Field<NotifyIcon>(form, "notifyIcon"));
+				// The start ran once: the unsaved edit and the window's height are as they were.
+				Assert.Equal("Unassigned", Host.Combo(form, 1).SelectedItem);
+				Assert.True(form.isDirty);
+				Assert.Equal(height, form.Height);
 
+				Host.Click(form, "menuFileTray");
 				ContextMenu tray = Host.Field<ContextMenu>(form, "contextMenuNotify");
 				MenuItem profiles = tray.MenuItems[0];
 				Assert.Equal("Profiles (.default)", profiles.Text);
@@ -63,14 +74,8 @@ namespace LogiGamer.Tests
 				Assert.Equal("game", Registry.CurrentUser.OpenSubKey(Host.Schemes).GetValue("Current Scheme"));
 
 				tray.MenuItems.Cast<MenuItem>().First(m => m.Text == "&Restart Driver").PerformClick();
-				tray.MenuItems.Cast<MenuItem>().First(m => m.Text == "&Show").PerformClick();
-				Application.DoEvents();
-				Assert.True(form.Visible);
-				Assert.Null(Host.Field<NotifyIcon>(form, "notifyIcon"));
-
-				Host.Click(form, "menuFileTray");
 				Assert.False(form.Visible);
-				Host.Field<ContextMenu>(form, "contextMenuNotify").MenuItems.Cast<MenuItem>().First(m => m.Text == "E&xit").PerformClick();
+				tray.MenuItems.Cast<MenuItem>().First(m => m.Text == "E&xit").PerformClick();
 				Assert.True(form.IsDisposed || !form.Visible);
 			});
 			Assert.Contains("EM_EXEC /Q: 1 driver process(es) told to quit", Host.StubLog());

@@ -31,6 +31,8 @@ namespace LogiGamer.Tests
 			Registry.CurrentUser.DeleteSubKeyTree("Software", false);
 			Registry.LocalMachine.DeleteSubKeyTree("Software", false);
 			Assert.Equal(0, Run("bash", Path.Combine(Top, "stubs/mouseware/install.sh")));
+			// Mono can keep a deleted key's values in this process, unaware of what the install wrote.
+			Registry.CurrentUser.CreateSubKey(Schemes).SetValue("Current Scheme", ".Default");
 			File.WriteAllText(Log, "");
 		}
 

@@ -97,6 +97,37 @@ namespace LogiGamer.Tests
 			Assert.Equal("unassigned", Assignment("game", "FIFTHMouseShortClick"));
 		}
 
+		/// <summary>A switch made with the keyboard (no drop-down) after one that asked nothing: the
+		/// question names the profile that was edited, and Yes saves into that one.</summary>
+		[Fact]
+		public void KeyboardSwitchAsksAboutTheEditedProfileAndSavesIntoIt()
+		{
+			Host.Reset();
+			MakeGameProfile();
+			RegistryUtils.CopyKey(Profile(".default"), Registry.CurrentUser.CreateSubKey(Host.Schemes + "sniper"));
+			string question = null;
+			Host.OnUi(() =>
+			{
+				LogiGamerForm form = Host.Start();
+				ComboBox profiles = Host.Field<ComboBox>(form, "comboProfile");
+				Pick(form, "game");
+				Host.Combo(form, 1).SelectedItem = "Unassigned";
+				Host.Answer(f =>
+				{
+					question = Host.Field<string>(f, "msgbox_text");
+					f.DialogResult = DialogResult.Yes;
+				});
+				profiles.SelectedItem = "sniper";
+				Application.DoEvents();
+				Assert.Equal(new[] { "Save changes?" }, Host.Seen);
+				form.Close();
+			});
+			Assert.StartsWith("Your Current Profile \"game\" has not been saved.", question);
+			Assert.Equal("unassigned", Assignment("game", "FIFTHMouseShortClick"));
+			Assert.Equal("back", Assignment(".default", "FIFTHMouseShortClick"));
+			Assert.Equal("back", Assignment("sniper", "FIFTHMouseShortClick"));
+		}
+
 		[Fact]
 		public void KeystrokeAssignmentIsCapturedSavedAndLoadedBack()
 		{
@@ -115,6 +146,11 @@ namespace LogiGamer.Tests
 				Assert.Equal("Keystroke", Host.Combo(form, 2).SelectedItem);
 				Assert.Equal("F5", key.Text);
 				Assert.True(key.Visible);
+				// Reopened with [...] and closed with OK, no key pressed: the keystroke keeps its name.
+				Host.Answer(f => Host.Field<Button>(f, "btnOk").PerformClick());
+				Host.Click(form, "btnCombo3");
+				Assert.Equal("F5", key.Text);
+				form.isDirty = false;
 				form.Close();
 			});
 			RegistryKey stroke = Profile(".default" + Device + @"\Assignments\ExtraMouseShortClick\keystroke");
@@ -192,7 +228,7 @@ namespace LogiGamer.Tests
 			Host.OnUi(() =>
 			{
 				LogiGamerForm form = Host.Start();
-				Host.Answer(Type("racing"));
+				Host.Answer(Type("Racing"));
 				Host.Click(form, "menuProfileNew");
 				Assert.Equal("racing", Host.Field<ComboBox>(form, "comboProfile").SelectedItem);
 				Assert.Equal("Click", Host.Combo(form, 0).SelectedItem);
@@ -213,14 +249,15 @@ namespace LogiGamer.Tests
 			{
 				LogiGamerForm form = Host.Start();
 				Pick(form, "game");
-				Host.Answer(Type("game two"));
+				// The dialog's own suggestion, "Copy of game".
+				Host.Answer(Host.With(DialogResult.OK));
 				Host.Click(form, "menuProfileCopy");
-				Assert.Equal("game two", Host.Field<ComboBox>(form, "comboProfile").SelectedItem);
+				Assert.Equal("copy of game", Host.Field<ComboBox>(form, "comboProfile").SelectedItem);
 				Assert.Equal("Zoom", Host.Combo(form, 0).SelectedItem);
 				form.Close();
 			});
-			Assert.Equal("zoom", Assignment("game two", "LeftMouseShortClick"));
-			Assert.Equal("quake3", Profile("game two").GetValue("application"));
+			Assert.Equal("zoom", Assignment("copy of game", "LeftMouseShortClick"));
+			Assert.Equal("quake3", Profile("copy of game").GetValue("application"));
 		}
 
 		[Fact]
@@ -244,6 +281,9 @@ namespace LogiGamer.Tests
 				Host.Click(form, "menuProfileDelete");
 				Assert.Equal(new[] { "Delete Profile ?", "Profile Deleted" }, Host.Seen);
 				Assert.DoesNotContain("game", Host.Field<ComboBox>(form, "comboProfile").Items.Cast<object>());
+				// .Default, applied in its place, is the one selected and named.
+				Assert.Equal(".default", Host.Field<ComboBox>(form, "comboProfile").SelectedItem);
+				Assert.EndsWith("The default profile \".Default\" has been loaded.", form.StatusBar);
 				form.Close();
 			});
 			Assert.Null(Profile("game"));

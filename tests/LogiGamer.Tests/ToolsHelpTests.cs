@@ -164,18 +164,16 @@ namespace LogiGamer.Tests
 			Host.Run("bash", "-c \"" + game + " 60 &\"");
 		}
 
-		// Re-applying .Default when the program ends is left out here: Mono lists .Default as
-		// ".default", so the auto-apply thread then stops on a "Cannot load profile" box of its
-		// own (see README).
 		[Fact]
 		public void AutoApplyAppliesTheProfileWhileItsProgramRuns()
 		{
 			Host.Reset();
 			MakeGameProfile("racer");
-			Registry.CurrentUser.CreateSubKey(Options.REGKEY_OPTIONS).SetValue("bApplyDefault", "False");
+			Registry.CurrentUser.CreateSubKey(Options.REGKEY_OPTIONS).SetValue("bApplyDefault", "True");
 			Host.OnUi(() =>
 			{
 				LogiGamerForm form = Host.Start();
+				Host.Answer();
 				Host.Click(form, "menuToolsAutoApply");
 				Assert.False(Host.Combo(form, 0).Enabled);
 				Assert.True(Host.Field<CheckBox>(form, "checkAutoApply").Checked);
@@ -184,7 +182,11 @@ namespace LogiGamer.Tests
 				// It waits while the program runs.
 				Assert.False(Host.WaitFor(() => form.StatusBar.Contains("racer application Exited"), 3000));
 				Host.Run("pkill", "-x racer");
-				Assert.True(Host.WaitFor(() => form.StatusBar.Contains("racer application Exited")));
+				Assert.True(Host.WaitFor(() => form.StatusBar.Contains("Applied Default Profile")));
+				// .Default is re-applied and selected, with no box on the way.
+				Assert.Equal(".Default", CurrentScheme());
+				Assert.Equal(".default", Host.Field<ComboBox>(form, "comboProfile").SelectedItem);
+				Assert.Empty(Host.Seen);
 				Host.Call(form, "toolBar1_ButtonClick", null, new ToolBarButtonClickEventArgs(Host.Field<ToolBarButton>(form, "toolBarBtnAuto")));
 				Assert.True(Host.Combo(form, 0).Enabled);
 				Assert.False(Host.Field<MenuItem>(form, "menuToolsAutoApply").Checked);
