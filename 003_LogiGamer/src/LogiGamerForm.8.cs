@@ -82,7 +82,7 @@ namespace LogiGamer
 				}
 			}
 			// Only a profile the list holds (found without case, as the registry finds it).
-			int found = profile == null ? -1 : comboProfile.FindStringExact(profile);
+			int found = comboProfile.FindStringExact(profile);
 			if (found != -1)
 			{
 				profileApply(comboProfile.Items[found].ToString(), false, options.bDriverBeep);
