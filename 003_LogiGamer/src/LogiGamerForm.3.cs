@@ -288,10 +288,11 @@ namespace LogiGamer{
 			}
 			//load the new default profile
 			this.profileLoad();
+			string newDefault=profileGetDefault();
 			
-			this.StatusBar=this.StatusBar+"\r\n"+"Profile Deleted. The default profile \""+profileGetDefault()+"\" has been loaded.";
+			this.StatusBar=this.StatusBar+"\r\n"+"Profile Deleted. The default profile \""+newDefault+"\" has been loaded.";
 			
-			MessageBox.Show("Profile Deleted.\nThe default profile \""+profileGetDefault()+"\" has been loaded.","Profile Deleted",MessageBoxButtons.OK, MessageBoxIcon.Information);
+			MessageBox.Show("Profile Deleted.\nThe default profile \""+newDefault+"\" has been loaded.","Profile Deleted",MessageBoxButtons.OK, MessageBoxIcon.Information);
 			
 			return true;
 		}
