@@ -31,7 +31,7 @@ for class in ${TEST_CLASSES:-$(grep -ho "public class [A-Za-z]*Tests" *.cs | awk
     echo "$class: no complete test result (run $try of 2)"
   done
   [ "$code" -eq 0 ] || rc=1
-  [ -n "$summary" ] || continue
+  [ -n "$summary" ] || { rc=1; continue; }
   failed=$((failed + $(echo "$summary" | sed -E 's/.*Failed: +([0-9]+).*/\1/')))
   passed=$((passed + $(echo "$summary" | sed -E 's/.*Passed: +([0-9]+).*/\1/')))
 done
