@@ -78,15 +78,17 @@ namespace melriLin {
 						SystemBrushes.ControlDark, offsetX,
 						r.Y + offsetY, sf);
 					if (icon != null) {
-						if (Shadow) {
-							DrawIconShadow(e.Graphics, this.icon.ToBitmap(), r.X + 1, r.Y + offsetY + 1);
+						using (Bitmap iconBitmap = icon.ToBitmap()) {
+							if (Shadow) {
+								DrawIconShadow(e.Graphics, iconBitmap, r.X + 1, r.Y + offsetY + 1);
+							}
+							ControlPaint.DrawImageDisabled(e.Graphics,
+								iconBitmap,
+								r.X + 1,
+								r.Y + offsetY+1,
+								SystemColors.Control
+								);
 						}
-						ControlPaint.DrawImageDisabled(e.Graphics,
-							icon.ToBitmap(),
-							r.X + 1,
-							r.Y + offsetY+1,
-							SystemColors.Control
-							);
 					}
 				} else {
 
@@ -107,7 +109,8 @@ namespace melriLin {
 					if (this.Shadow) {
 						// Selected items draw one pixel up and left so the icon appears lifted off
 						// its shadow.
-						DrawIconShadow(e.Graphics,icon.ToBitmap(),r.X +(selected?0: 1),(r.Y + offsetY + (selected?-1:0)));
+						using (Bitmap iconBitmap = icon.ToBitmap())
+							DrawIconShadow(e.Graphics,iconBitmap,r.X +(selected?0: 1),(r.Y + offsetY + (selected?-1:0)));
 					}
 					e.Graphics.DrawIcon(icon,
 						new Rectangle(
@@ -246,6 +249,7 @@ namespace melriLin {
 			mi.icon2 = icon2;
 			mi.Text2 = Text2;
 			mi.isCheckBox = isCheckBox;
+			mi.Shadow = Shadow;
 			return mi;
 		}
 
@@ -295,6 +299,7 @@ namespace melriLin {
 			ia.SetColorMatrix(cm);
 			g.DrawImage(iconImage, new Rectangle(left, top, 16, 16),
 				0, 0, 16, 16, GraphicsUnit.Pixel, ia);
+			ia.Dispose();
 		}
 	}
 	

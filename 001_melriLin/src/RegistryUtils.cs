@@ -22,7 +22,7 @@ namespace melriLin {
 		public static void CopyKey(RegistryKey regSrc, RegistryKey regDst) {
 			foreach (string s in regSrc.GetSubKeyNames()) {
 				RegistryKey tmp = regSrc.OpenSubKey(s);
-				CopyKey(regSrc.OpenSubKey(s),regDst.CreateSubKey(s));
+				CopyKey(tmp,regDst.CreateSubKey(s));
 				tmp.Close();
 			}
 			foreach (string s in regSrc.GetValueNames()) {
@@ -40,25 +40,27 @@ namespace melriLin {
 				o = regKey.GetValue(valueName);
 				// Only string and DWORD values are written; other value kinds are skipped.
 				if (o.GetType() == typeof(string)) {
-					// Backslashes are doubled because .reg files treat them as escapes inside
-					// quoted strings.
-					f.WriteLine("\"" + valueName + "\"=\"" + ((string)o).Replace(@"\",@"\\") + "\"");
+					// Backslashes are doubled and quotes escaped because .reg files treat them as
+					// escapes and ends inside quoted strings.
+					f.WriteLine("\"" + valueName + "\"=\"" + ((string)o).Replace(@"\",@"\\").Replace("\"","\\\"") + "\"");
 				} else if (o.GetType() == typeof(int)) {
 					f.WriteLine("\"" + valueName + "\"=dword:" + String.Format("{0:x}",(int)o) + "");
 				}
 			}
 			foreach (string regKeyName in regKey.GetSubKeyNames()) {
-				SaveKey(regKey.OpenSubKey(regKeyName), f);
+				RegistryKey tmp = regKey.OpenSubKey(regKeyName);
+				SaveKey(tmp, f);
+				tmp.Close();
 			}
 		}
 		static public void SaveKey(RegistryKey regKey, string fileName) {
-			StreamWriter f = new StreamWriter(fileName);
-			f.AutoFlush = true;
-			// REGEDIT4 must be the first line of the file for the Registry Editor to import it.
-			f.WriteLine("REGEDIT4");
-			SaveKey(regKey, f);
-			f.WriteLine("");
-			f.Close();
+			using (StreamWriter f = new StreamWriter(fileName)) {
+				f.AutoFlush = true;
+				// REGEDIT4 must be the first line of the file for the Registry Editor to import it.
+				f.WriteLine("REGEDIT4");
+				SaveKey(regKey, f);
+				f.WriteLine("");
+			}
 		}
 	}
 }

@@ -244,9 +244,9 @@ namespace LogiGamer
             input.type = (int)1;
             input.wVk = (short)key;
             input.wScan = (short)0;
-            // Flags 0x0002 and 0x0001 are combined on the first send; the second send repeats the
-            // input without 0x0001. Returns the count SendInput reports for the second call only.
-            input.dwFlags = (int)(0 | 0x0002 | 0x0001); // 0x0001 is the extended key flag
+            // The first send presses the key (0x0001 is the extended key flag); the second releases
+            // it (0x0002). Returns the count SendInput reports for the second call only.
+            input.dwFlags = (int)(0 | 0x0001); // 0x0001 is the extended key flag
             input.dwExtraInfo = new IntPtr( 0 );
             input.time = (int)0;
             SendInput( (uint)1, ref input, Marshal.SizeOf( input ) );

@@ -125,7 +125,7 @@ namespace LogiGamer{
 						// same on systems whose decimal separator is a comma.
 						if(flVersion < float.Parse(minVersion,CultureInfo.CreateSpecificCulture("en-US"))){
 							StatusBar=StatusBar+"\r\nValue in registry for button "+(i+1)+" is invalid for Mouseware version "+flVersion+", button has been left Unassigned";
-							MessageBox.Show(null,"Invalid button assignment for Mouseware version",MessageBoxButtons.OK, MessageBoxIcon.Warning);
+							MessageBox.Show("Value in registry for button "+(i+1)+" is invalid for Mouseware version "+flVersion+", button has been left Unassigned","Invalid button assignment for Mouseware version",MessageBoxButtons.OK, MessageBoxIcon.Warning);
 							comboButtons[i].SelectedItem="Unassigned";
 						}else{
 							//its a valid assignment so extract it
@@ -150,7 +150,7 @@ namespace LogiGamer{
 				keystrokes[i].None();
 				
 				if (strSubKey.ToLower()=="keystroke"){
-					rKeyScheme=rKeyDevice.OpenSubKey( buttonRegKeys[i]).OpenSubKey(strSubKey);
+					rKeyScheme=rKeyButtons.OpenSubKey(strSubKey);
 					keystrokeButtons[i].Visible=true;
 					textBoxKeys[i].Visible=true;
 					
@@ -178,6 +178,7 @@ namespace LogiGamer{
 					textBoxKeys[i].Visible=false;
 					comboButtons[i].SetBounds(0x0,0x0,224,0x0,BoundsSpecified.Width);
 				}
+				rKeyButtons.Close();
 			}
 			
 			rKeyDevice.Close();
@@ -226,6 +227,7 @@ namespace LogiGamer{
 			}else{
 				menuProfileIconParent.icon=GetIcon("Res.null");
 			}
+			rKeyScheme.Close();
 			
 			StatusBar+="\r\n"+" Profile \""+profileName+"\" Loaded";
 			
@@ -351,9 +353,9 @@ namespace LogiGamer{
 						// name the first one application 
 						// apps after are application1,application2, etc.
 						currentKey.SetValue((incrAppCount==0)?"application":("application"+incrAppCount.ToString() ), regItemValue);
-				
+						// Counted only when written, so the numbers run on without a gap.
+						incrAppCount++;
 					}
-					incrAppCount++;
 
 				}
 			}
@@ -407,12 +409,11 @@ namespace LogiGamer{
 				//set keyname as $R or $K or $U
 				keyStroked=xeButton.GetAttribute("regKey");		
 				
-				currentKey= rKeyDevice.OpenSubKey(buttonRegKeys[i],true);
+				RegistryKey rKeyButton=currentKey;
 						
-				//create mouse button subkey folder
-				currentKey.CreateSubKey(keyStroked);
-				//open it
-				currentKey=currentKey.OpenSubKey(keyStroked,true);
+				//create mouse button subkey folder, and open it
+				currentKey=rKeyButton.CreateSubKey(keyStroked);
+				rKeyButton.Close();
 				//attrib initialization required for button to function
 				currentKey.SetValue("Owner","Buttons Page");
 				currentKey.SetValue("Priority","0");
@@ -445,9 +446,10 @@ namespace LogiGamer{
 					currentKey.SetValue("LParam",((int)keystrokes[i].LParam).ToString());
 
 				}
-				
+				currentKey.Close();
 
 			}
+			rKeyDevice.Close();
 
 			this.StatusBar+="Profile Saved!";
 			
@@ -645,8 +647,10 @@ namespace LogiGamer{
 
 			}
 
-			// The driver is started in every case, whether or not an old process was found.
-			Process.Start(appPath);
+			// The driver is started in every case, whether or not an old process was found; its
+			// handle is not kept.
+			ps=Process.Start(appPath);
+			if(ps!=null) ps.Close();
 			
 			
 			if(ctrl!=null){
@@ -825,11 +829,13 @@ namespace LogiGamer{
 
 			for(int i=0;i<subKeyCount;i++){
 				
+				RegistryKey rKeyProfile=rKeyLogiRoot.OpenSubKey(profileNames[i]);
 				//extract the icon file
-				regItemValue=(string)rKeyLogiRoot.OpenSubKey(profileNames[i]).GetValue("iconFile");
+				regItemValue=(string)rKeyProfile.GetValue("iconFile");
 				
 				//get the index 
-				IconIndex=(int)rKeyLogiRoot.OpenSubKey(profileNames[i]).GetValue("iconIndex",0);
+				IconIndex=(int)rKeyProfile.GetValue("iconIndex",0);
+				rKeyProfile.Close();
 
 				if(regItemValue!=null){
 					
@@ -845,6 +851,7 @@ namespace LogiGamer{
 
 				}
 			}
+			rKeyLogiRoot.Close();
 			
 			comboProfile.Refresh();
 		}

@@ -160,17 +160,24 @@ using System.Diagnostics;
 				btnLabels[3] = labelBtn4;
 				btnLabels[4] = labelBtn5;
 				btnLabels[5] = labelBtn6;
+				// Slots 6 and 7 keep their hidden labels and get empty paths that no point hits.
+				btnLabels[6] = labelBtn7;
+				btnLabels[7] = labelBtn8;
 				labelBtn7.Visible = false;
 				labelBtn8.Visible = false;
 
-				// The six button branch fills only slots 0 to 5, so if NUMBUTTONS is 8, reading
-				// slot 6 here has no label to tag.
 				for(int i=0; i<NUMBUTTONS; i++)
 				{
 					btnLabels[i].Tag = i;
+					comboButtons[i].Tag = i;
+					comboLabels[i].Tag = i;
+					keystrokeButtons[i].Tag = i;
+					textBoxKeys[i].Tag = i;
 				}
 
 				btnPaths = new GraphicsPath[NUMBUTTONS];
+				btnPaths[6] = new GraphicsPath();
+				btnPaths[7] = new GraphicsPath();
 				btnPaths[0] = new GraphicsPath();
 				Point[] sixBtn1 = 
 				new Point[]
@@ -361,7 +368,6 @@ using System.Diagnostics;
 		/// </summary>
 		protected override void OnClosing(CancelEventArgs e)
 		{
-			autoApplyActive = false;
 			//check for dirty
 			if(isDirty)
 			{
@@ -381,6 +387,8 @@ using System.Diagnostics;
 				}
 
 			}
+			// Auto-Apply stops only once the window really closes.
+			autoApplyActive = false;
 			// The tray icon goes with the window (Mono's NotifyIcon joins no container, and one
 			// left to its finalizer hangs the program's exit).
 			if(notifyIcon != null) notifyIconDispose();
@@ -392,6 +400,7 @@ using System.Diagnostics;
 		{
 			// A new pen is created when system colours change, so the "unhighlight" rectangles
 			// keep matching the control background.
+			if(controlPen != null) controlPen.Dispose();
 			controlPen = new Pen(SystemColors.Control);
 		}
 
@@ -429,6 +438,7 @@ using System.Diagnostics;
 			int i = 0;
 			int j;
 			Process p;
+			Process[] running;
 			string entry;
 			string[] appGroup;		//group of apps within an appList item
 
@@ -469,7 +479,7 @@ using System.Diagnostics;
 					appExec = rApps[j];
 					// GetProcessesByName matches the process name without the ".exe" extension, so
 					// entries must be stored in that form.
-					if(Process.GetProcessesByName(appExec).Length > 0)  //the program we're interested in has started
+					if((running = Process.GetProcessesByName(appExec)).Length > 0)  //the program we're interested in has started
 					{
 						if(options.bAppStartedBeep)		// beep
 						{
@@ -479,9 +489,8 @@ using System.Diagnostics;
 							}
 							else MessageBeep(0);
 						}
-						// The list is queried again, so a process that exits between the two calls
-						// gives an empty array and index 0 throws.
-						p = Process.GetProcessesByName(appExec)[0];		//get the process
+						// The process found above, even if it has exited since.
+						p = running[0];		//get the process
 						// Finds the profile that owns this executable name. The break only leaves
 						// the inner loop, so if two groups list the same name, the later group's
 						// key wins.
@@ -533,9 +542,18 @@ using System.Diagnostics;
 						// only spans one run - default is off
 						if(options.bAutoFirst)
 						{
-							menuToolsAutoApply.Checked = false;
-							if(menuContextAutoApply != null)
-							menuContextAutoApply.Checked = false;
+							// Stopped as Tools > Auto-Apply stops it, on the UI thread, which owns
+							// the menus and controls.
+							autoApplyActive = false;
+							Invoke(new MethodInvoker(delegate
+							{
+								menuToolsAutoApply.Checked = false;
+								if(menuContextAutoApply != null)
+								menuContextAutoApply.Checked = false;
+								checkAutoApply.Checked = false;
+								autoApplyEnableControls(true);
+								profileDefaultLock();
+							}));
 							StatusBar = StatusBar + "\r\n" + "Stopping Auto-Apply after First profile.\r\nAuto-Apply thread STOPPED @ " + DateTime.Now.ToString();
 
 							return;
@@ -666,6 +684,7 @@ using System.Diagnostics;
 			appList = appDlg.appList;
 			updateAssocApp(current);
 			isDirty = appDlg.isDirty;
+			appDlg.Dispose();
 
 		}
 
@@ -697,12 +716,16 @@ using System.Diagnostics;
 			OptionsForm optionDlg = new OptionsForm();
 			// The dialog edits a clone, so cancelling leaves the live options as they were.
 			optionDlg.options = (Options)options.Clone();
-			if(optionDlg.ShowDialog(this) == DialogResult.Cancel)
+			DialogResult result = optionDlg.ShowDialog(this);
+			optionDlg.Dispose();
+			if(result == DialogResult.Cancel)
 				return;
 			options = optionDlg.options;
 			options.Save();
 			// The pen and brush are rebuilt from the new options, because the old objects keep the
 			// old colour and style.
+			highlightPen.Dispose();
+			highlightBrush.Dispose();
 			highlightPen = new Pen(options.highlightColor);
 			highlightPen.DashStyle = options.dashStyle;
 			highlightBrush = new HatchBrush(options.hatchStyle, options.highlightColor, Color.Transparent);
@@ -807,7 +830,9 @@ using System.Diagnostics;
 						keyDlg.keystroke = keystrokes[btnNumber];
 						// Cancel returns before isDirty is set; keystrokeUpdate above has already
 						// marked the profile dirty anyway.
-						if(keyDlg.ShowDialog() == DialogResult.Cancel)
+						DialogResult result = keyDlg.ShowDialog();
+						keyDlg.Dispose();
+						if(result == DialogResult.Cancel)
 							return;// don't do anything
 
 						// import the results back into our keystroke array

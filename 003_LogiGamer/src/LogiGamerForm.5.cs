@@ -291,7 +291,9 @@ namespace LogiGamer
 			myKeyStrokeForm.mouseButtonNumber=i+1;
 			myKeyStrokeForm.keystroke = keystrokes[i];
 
-			if (myKeyStrokeForm.ShowDialog()==DialogResult.Cancel)
+			DialogResult result = myKeyStrokeForm.ShowDialog();
+			myKeyStrokeForm.Dispose();
+			if (result==DialogResult.Cancel)
 				return;
 
 			keystrokes[i] = myKeyStrokeForm.keystroke;
@@ -371,10 +373,11 @@ namespace LogiGamer
 			Brush solidBrush  = new SolidBrush(options.ButtonFontColor);
 
 			// Only buttons 1 to 3 are labelled on the left of the image. The widest of their
-			// texts, or the title height sample, sets how far right the image is drawn.
+			// texts, measured as they are drawn below, or the title height sample, sets how far
+			// right the image is drawn.
 			for (int i=0;i<3;i++)
 			{
-				string textOut = (i+1).ToString() + "- " + (comboButtons[i].SelectedIndex == 0 ? textBoxKeys[i].Text : comboButtons[i].Text); 
+				string textOut = (options.bButtonNumbers ? (i+1).ToString() + "- " : "") + (comboButtons[i].SelectedIndex == 0 ? "Key: " + textBoxKeys[i].Text : comboButtons[i].Text); 
 				textSizeNum = graphics.MeasureString(textOut, normalFont);
 
 				if (textSizeNum.Width > textSize.Width)
@@ -433,7 +436,11 @@ namespace LogiGamer
 			normalFont= options.TitleFont;
 			string titleProfile = comboProfile.Text;
 			textSizeNum = graphics.MeasureString(titleProfile, normalFont);
-			graphics.DrawString(titleProfile, normalFont, new SolidBrush(options.TitleFontColor), (int)(leftTextMargin+10),10);
+			using (Brush titleBrush = new SolidBrush(options.TitleFontColor))
+				graphics.DrawString(titleProfile, normalFont, titleBrush, (int)(leftTextMargin+10),10);
+			imageMouse.Dispose();
+			myPen.Dispose();
+			solidBrush.Dispose();
 		}
 		
 		private void printDocument_PrintPage(System.Object sender, System.Drawing.Printing.PrintPageEventArgs e)
@@ -502,6 +509,7 @@ namespace LogiGamer
 				myIconFile = (string)regKey.GetValue("iconFile","");
 				// A profile with no stored icon falls back to the executable's own icon.
 				myIconIndex = (int)regKey.GetValue("iconIndex", 0);
+				regKey.Close();
 
 				if (options.shortcutUseProfileIcon && myIconFile!="")
 					shortcut.IconLocation = myIconFile + ", " + myIconIndex.ToString();
@@ -635,10 +643,11 @@ namespace LogiGamer
 
 			catch (Exception exp)
 			{
-				MessageBox.Show (this, exp.Message, 
-					"Error checking for newer version", 
-					MessageBoxButtons.OK,
-					MessageBoxIcon.Stop);
+				if (!silent)
+					MessageBox.Show (this, exp.Message, 
+						"Error checking for newer version", 
+						MessageBoxButtons.OK,
+						MessageBoxIcon.Stop);
 				StatusBar += "\r\nAn Error occured while checking for newer version";
 			}
 		}
@@ -737,7 +746,9 @@ namespace LogiGamer
 			// merges into it.
 			RegistryKey regKeyNewProfile  = Registry.CurrentUser.CreateSubKey(newRegKeyStr);
 
+			// CopyKey closes the new profile's key; the source is closed here.
 			RegistryUtils.CopyKey (regKeyprofile,regKeyNewProfile);
+			regKeyprofile.Close();
 
 			profilesPopulateCombo();
 			StatusBar += "\r\nProfile \"" + profile + "\" has copied to \"" + newProfile + "\"";
@@ -804,7 +815,10 @@ namespace LogiGamer
 			else if (bc==toolBarBtnAuto)
 				menuToolsAutoApply_Click(null,null);
 
-			this.Controls.Add(toolBar1);
+			// Added only when a handler has taken it off the form; adding it again would reorder
+			// the docked controls.
+			if (toolBar1.Parent != this)
+				this.Controls.Add(toolBar1);
 		}
 	}
 }

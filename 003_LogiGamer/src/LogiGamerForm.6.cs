@@ -134,6 +134,8 @@ namespace LogiGamer
 			menuContextRestart = null;
 			menuContextShow.Dispose();
 			menuContextShow = null;
+			menuContextExit.Dispose();
+			menuContextExit = null;
 			contextMenuNotify.Dispose();
 			contextMenuNotify = null;            
             GC.Collect();
@@ -805,6 +807,7 @@ namespace LogiGamer
 
             g.FillRectangle(Brushes.White, 0, 0, 600,500);
             profilePrint(  g );
+            g.Dispose();
 
             Clipboard.SetDataObject( bitmap , true );
         }
@@ -847,6 +850,7 @@ namespace LogiGamer
 			RegistryKey key = Registry.CurrentUser.OpenSubKey( "Software\\Logitech\\MouseWare\\CurrentVersion\\Control Center\\Schemes\\" + profile );
 
 			RegistryUtils.SaveKey( key , saveFileDialog.FileName );
+			key.Close();
 
 			StatusBar += "\r\nProfile " + profile + " exported to file \"" + saveFileDialog.FileName + "\"";
 		}
@@ -876,6 +880,7 @@ namespace LogiGamer
 				string fileName = folder + "\\LogiGamer Profile - " + profile + ".reg";
 				RegistryKey key = Registry.CurrentUser.OpenSubKey( "Software\\Logitech\\MouseWare\\CurrentVersion\\Control Center\\Schemes\\" + profile );
 				RegistryUtils.SaveKey( key , fileName );
+				key.Close();
 			}
 
 			StatusBar += "\r\nAll Profiles exported to folder \"" + folder + "\"";

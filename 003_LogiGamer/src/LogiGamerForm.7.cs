@@ -28,7 +28,8 @@ namespace LogiGamer
 		 	// Paints the selection or normal background first so the text drawn next lands on the
 		 	// right state colour.
 		 	e.DrawBackground();
-			e.Graphics.DrawString(((MenuItem)sender).Text, e.Font, new SolidBrush(e.ForeColor), e.Bounds);
+			using (Brush brush = new SolidBrush(e.ForeColor))
+				e.Graphics.DrawString(((MenuItem)sender).Text, e.Font, brush, e.Bounds);
 		}
 
 		/// <summary>

@@ -13,8 +13,8 @@ namespace LogiGamer
 	public partial class LogiGamerForm : System.Windows.Forms.Form
 	{
 		// PlaySound flags: return at once, and pszSound names a file.
-		public const UInt64 SND_ASYNC    = 0x0001;
-		public const UInt64 SND_FILENAME = 0x00020000;
+		public const UInt32 SND_ASYNC    = 0x0001;
+		public const UInt32 SND_FILENAME = 0x00020000;
 
 		private void LogiGamerForm_Load(object sender, System.EventArgs e)
 		{

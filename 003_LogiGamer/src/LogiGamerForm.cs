@@ -19,11 +19,10 @@ namespace LogiGamer
     public static extern int MessageBeep( int uType );
 
     /// <summary>
-    /// fdwSound is passed as a 64-bit value, which does not match the 32-bit flags argument of the
-    /// native PlaySound.
+    /// fdwSound is the native PlaySound's 32-bit flags argument.
     /// </summary>
     [DllImport("WinMM.dll")]
-    public static extern bool PlaySound( string pszSound, UIntPtr hmod, UInt64 fdwSound );
+    public static extern bool PlaySound( string pszSound, UIntPtr hmod, UInt32 fdwSound );
 
     public const string REGKEY_BASE       = @"Software\Logitech\MouseWare\CurrentVersion";
     public const string REGKEY_SCHEME     = @"Software\Logitech\MouseWare\CurrentVersion\Control Center\Schemes\";

@@ -85,8 +85,10 @@ namespace LogiGamer
             // example, "10.30.041" becomes "10.30041", which parses to 10.30041. Only the last
             // period is removed, so a value with three periods still fails to parse and returns 0.
             string strVersion = (string)Setup.GetValue("ProductID");
-            if(strVersion==null||strVersion=="")
+            if(strVersion==null||strVersion==""){
+                Setup.Close();
                 return 0;
+            }
 
             // version number is either x.xx or xx.xx
             if(strVersion.LastIndexOf(".")!=strVersion.IndexOf("."))
@@ -150,7 +152,8 @@ namespace LogiGamer
             for (i = 0; i < numProfiles; i++)
             {
                 //Read in first entry
-                appReg = (string)regkey.OpenSubKey(profileArray[i]).GetValue("application"); 
+                RegistryKey profileKey = regkey.OpenSubKey(profileArray[i]);
+                appReg = (string)profileKey.GetValue("application"); 
                 if (appReg != null)
                 {
                     appList.Add(profileArray[i], appReg);
@@ -163,14 +166,16 @@ namespace LogiGamer
                 // and later ones. If "application" itself is absent, no numbered value is read.
                 while (appReg != null)
                 {
-                    appReg = (string)regkey.OpenSubKey(profileArray[i]).GetValue("application"+n);
+                    appReg = (string)profileKey.GetValue("application"+n);
                     if (appReg!=null)
                     {
                         appList.Add(profileArray[i], appReg);
                         n++;
                     }
                 }
+                profileKey.Close();
             } //for (int i = 0)
+            regkey.Close();
 
             // populate GUI View (in MouseLogitech)
             IconsRefresh();
@@ -204,12 +209,11 @@ namespace LogiGamer
             if(appList.GetValues(profileName) != null){
                 foreach(string appName in appList.GetValues(profileName)){
                     if(appName != "" && appName != null){
-                        // The index i advances even for blank names, so a skipped empty entry
-                        // leaves a gap in the numbering. PopulateCombo stops reading at the first
-                        // gap, while Load reads every matching name.
+                        // The index i advances only for written names, so the numbering has no
+                        // gap for PopulateCombo to stop at.
                         CCRegKey.SetValue(i == 0 ? "application" : "application"+i, appName);
+                        i++;
                     }
-                    i++;
                 }
             }
 
@@ -260,14 +264,10 @@ namespace LogiGamer
                 // the first entry should be the key, so set it from RegKey
                 regKey = xn.GetAttribute("regKey"); 
 
-                // create it as a subkey
-                subKey = mouseKey.OpenSubKey(buttonRegKeys[i], true);
-                // The key is created here and then reopened writable, because these two steps use
-                // separate handles.
-                subKey.CreateSubKey(regKey);
-
-                // open it
-                subKey = subKey.OpenSubKey(regKey, true);
+                // create it as a subkey of the button's key opened above, and open it
+                RegistryKey buttonKey = subKey;
+                subKey = buttonKey.CreateSubKey(regKey);
+                buttonKey.Close();
 
                 // set the two initial/mandatory keys
                 subKey.SetValue("Owner", "Buttons Page");
@@ -294,7 +294,9 @@ namespace LogiGamer
                     subKey.SetValue("Modifier",((int)keystrokes[i].Modifier).ToString());
                     subKey.SetValue("LParam",((int)keystrokes[i].LParam).ToString());
                 } 
+                subKey.Close();
             } // for(i < NUMBUTTONS)
+            mouseKey.Close();
             StatusBar +="Profile Saved!";
             isDirty=false;
 
@@ -448,7 +450,8 @@ namespace LogiGamer
                 for(i=0; i< NUMBUTTONS; i++) {
                     // get the name of the subkey in this particular directory
                     //  (should be one per directory)
-                    string Assign = regkey.OpenSubKey(buttonRegKeys[i]).GetSubKeyNames()[0];
+                    RegistryKey buttonKey = regkey.OpenSubKey(buttonRegKeys[i]);
+                    string Assign = buttonKey.GetSubKeyNames()[0];
 
                     // open the xml file at the point where its attribute Reg_Key equals
                     // the value read from the registry 
@@ -470,7 +473,8 @@ namespace LogiGamer
                                 StatusBar += "\r\nValue in registry for button " + (i+1) + " is invalid for Mouseware version " +
                                     currentVersion + ", button has been left Unassigned";
                                 MessageBox.Show(
-                                    null,
+                                    "Value in registry for button " + (i+1) + " is invalid for Mouseware version " +
+                                    currentVersion + ", button has been left Unassigned",
                                     "Invalid button assignment for Mouseware version",
                                     MessageBoxButtons.OK ,MessageBoxIcon.Exclamation);
                                 comboButtons[i].SelectedItem = "Unassigned";
@@ -511,7 +515,7 @@ namespace LogiGamer
                     // If the Assignment is a custom Keystroke, check for more stored values
                     if(Assign =="Keystroke"){
                         // get the subdirectory inside the current button registry entry
-                        Assignment=regkey.OpenSubKey(buttonRegKeys[i]).OpenSubKey(Assign);
+                        Assignment=buttonKey.OpenSubKey(Assign);
 
                         //Get the custom modified key virtual key code stored in the profile (Now hardcoded)
                         value = (string)Assignment.GetValue("VirtualKey","0");
@@ -543,6 +547,7 @@ namespace LogiGamer
                         textBoxKeys[i].Visible=false;
                         comboButtons[i].SetBounds(0,0,224,0,BoundsSpecified.Width);
                     } // not keystroke
+                    buttonKey.Close(); // clean up resource handles
             } // for(i<NUMBUTTONS)
                 regkey.Close(); // clean up resource handles
 
@@ -570,6 +575,7 @@ namespace LogiGamer
                         appReg = null;
                     }
                 }
+                regkey.Close(); // clean up resource handles
 
                 StatusBar += "\r\n Profile \"" + profileName  +"\" Loaded";
                 isDirty=false;
@@ -614,10 +620,12 @@ namespace LogiGamer
             //Loop through every profile reading all icon entries
             for (i = 0; i< numProfiles; i++){
                 //Read in icon file entry
-                iconFile = (string)regkey.OpenSubKey(profileArray[i]).GetValue("iconFile"); 
+                RegistryKey profileKey = regkey.OpenSubKey(profileArray[i]);
+                iconFile = (string)profileKey.GetValue("iconFile"); 
                 // The cast to int requires iconIndex to be stored as a DWORD. A string value would
                 // throw InvalidCastException. A missing value defaults to 0.
-                iconResource = (int)regkey.OpenSubKey(profileArray[i]).GetValue("iconIndex", 0);
+                iconResource = (int)profileKey.GetValue("iconIndex", 0);
+                profileKey.Close();
 
                 // Profiles whose icon file is missing or deleted are skipped, so they appear with
                 // no icon rather than failing.
@@ -627,6 +635,7 @@ namespace LogiGamer
                     IconSet(profileArray[i], iconFile, iconResource);
                 } // icon not null
             } //for all profiles
+            regkey.Close();
         } // IconRefresh
 
         // clear an icon for a profile
@@ -714,8 +723,10 @@ namespace LogiGamer
             // what happens if there is no EM_EXEC running?
             else if(ctrl!=null) ctrl.Text += "(No old driver process found)";
 
-            // restart the new driver - this returns when the driver is "loaded"
+            // restart the new driver; it runs on as the driver, so this does not wait for it, and
+            // its handle is not kept
             Driver = Process.Start(DriverPath);
+            Driver.Close();
             if(ctrl!=null) ctrl.Text += "\r\nDriver '"+ DriverName +
                 "' Restarted ("+(Environment.TickCount-nStartTime)+" ms)";
             if(beep){
@@ -773,11 +784,11 @@ namespace LogiGamer
                                   new Size(106,20), new Size(94,30)
                               };
             int i;
-            // Only the first three labels are measured, because they are the ones drawn to the
-            // left. Their widest width shifts the image right so those labels fit. maxSize starts
-            // at the title "A" size, which sets a minimum shift.
+            // Only the first three labels are measured, as they are drawn below, because they are
+            // the ones drawn to the left. Their widest width shifts the image right so those labels
+            // fit. maxSize starts at the title "A" size, which sets a minimum shift.
             for(i=0; i<3; i++){
-                string tmp = (i+1).ToString() + "- " + (comboButtons[i].SelectedIndex == 0?textBoxKeys[i].Text:comboButtons[i].Text);
+                string tmp = (options.bButtonNumbers ? (i+1).ToString() + "- " : "") + (comboButtons[i].SelectedIndex == 0?"Key: "+textBoxKeys[i].Text:comboButtons[i].Text);
 
                 sizeButtonFont = graphics.MeasureString(tmp, font);
 
@@ -819,6 +830,9 @@ namespace LogiGamer
                 graphics.DrawString(tmp, font,fontBrush,(PointF)end);
             }
             font = options.TitleFont;
+            imgMouse.Dispose();
+            highlightPen.Dispose();
+            fontBrush.Dispose();
 
         } // Print()
 
@@ -852,6 +866,7 @@ namespace LogiGamer
                 REGKEY_SCHEME+profile);
             // save the key subclass that handles the provided utility functions
             RegistryUtils.SaveKey(Support,saveFileDialog1.FileName);
+            Support.Close();
 
             StatusBar += "\r\nProfile " + profile + " exported to file \"" 
                 + saveFileDialog1.FileName + "\"";
@@ -944,9 +959,8 @@ namespace LogiGamer
 
         //Create mouse button hot spot co-ordinates
         public override void CreateButtonHotSpots(int offsetX){
-            // A new array is allocated but its elements stay null, so the Tag writes below would
-            // throw unless btnLabels is filled before it is used.
-            btnLabels = new Label[NUMBUTTONS];
+            // btnLabels holds the form's labels as the base class filled it; the Tag writes below
+            // use them in place.
             int k=0;
 
             if(currentMouse != 2) // not MX310
@@ -1108,7 +1122,8 @@ namespace LogiGamer
             // merges into it rather than failing.
             RegistryKey CopyMW = Registry.CurrentUser.CreateSubKey(newKey);
 
-            RegistryUtils.CopyKey(MW, CopyMW); // recursive copy
+            RegistryUtils.CopyKey(MW, CopyMW); // recursive copy; closes CopyMW
+            MW.Close();
             PopulateCombo();
             StatusBar += "\r\nProfile \"" + profile + "\" has copied to \"" +
                 newProfile + "\"";

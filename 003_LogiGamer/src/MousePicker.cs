@@ -144,6 +144,8 @@ namespace LogiGamer
 			{
 				listBoxMouse.Items.Add("MX310");
 			}
+			foreach (RegistryKey opened in new RegistryKey[] { key, key2, key3, key4 })
+				if (opened!=null) opened.Close();
 		}
 
 		private void btnOk_Click(object sender, System.EventArgs e)

@@ -91,13 +91,15 @@ namespace LogiGamer
 			currentMouse			= mouseType;
 
 			// Get the SetPoint Directory and AppData folder from the registry; Some people might have placed this in a diffential directory than the default
-			SETPOINT_DIR = Registry.LocalMachine.OpenSubKey(SETPOINT_REGKEY).GetValue("SetPoint Directory").ToString();
+			RegistryKey regSetPoint = Registry.LocalMachine.OpenSubKey(SETPOINT_REGKEY);
+			SETPOINT_DIR = regSetPoint.GetValue("SetPoint Directory").ToString();
 
 			// Check whether we're on Vista (With any of the Versions we are supporting this could also happen on an XP System
 			if (version >= SETPOINT_NEW_VERSION_APPDATA)
 			{
-				SETPOINT_DIR_APPDATA 	= Registry.LocalMachine.OpenSubKey(SETPOINT_REGKEY).GetValue("AppData Folder").ToString();
+				SETPOINT_DIR_APPDATA 	= regSetPoint.GetValue("AppData Folder").ToString();
 			}
+			regSetPoint.Close();
 
 			SETPOINT_DIR_PROFILES = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + SETPOINT_APPDATA;
 
@@ -187,13 +189,13 @@ namespace LogiGamer
 					s				= SETPOINT_DIR + "\\" + s;
 				}
 
-				// A missing button image shows a message and asks the application to exit. Exit
-				// does not stop this loop, so the Bitmap constructor below still runs on the
-				// missing path.
+				// A missing button image shows a message, asks the application to exit and ends
+				// the construction here, before the Bitmap constructor runs on the missing path.
 				if (!File.Exists(s))
 				{
 					MessageBox.Show("Expected mouse image cannot be found: " + s + "\nLogiGamer will not function properly without these files.\nPlease Runthe Logitech SetPoint auto-update to retreive these files or re-install Logitech SetPoint version 2.14 or later", "Cannot find Mouse Images", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					Application.Exit();
+					return;
 				}
 
 				mouseImages[i]		= new Bitmap(s, true);
@@ -876,12 +878,14 @@ namespace LogiGamer
 		void DriverStop(Control ctrl)
 		{
 			Process p = Process.Start(SETPOINT_DIR + "\\" + SETPOINT_DRIVER + ".exe", "-x");
+			p.Close();
 		}
 		#endregion
 		#region DriverStart
 		void DriverStart(Control ctrl)
 		{
 			Process p = Process.Start(SETPOINT_DIR + "\\" + SETPOINT_DRIVER + ".exe");
+			p.Close();
 		}
 		#endregion
 		#region RestartDriver

@@ -94,7 +94,8 @@ namespace LogiGamer
 		   	if(key==null)
 			{
 				key = Registry.CurrentUser.OpenSubKey(@"Software\", true);
-				key.CreateSubKey("LogiGamer");
+				key.CreateSubKey("LogiGamer").Close();
+				key.Close();
 				key = Registry.CurrentUser.OpenSubKey(REGKEY_OPTIONS);
 			}
 
@@ -153,7 +154,7 @@ namespace LogiGamer
 				// A missing entry counts as checked now, so the first run does not trigger an
 				// immediate update check.
 				newVersionLastCheck     = DateTime.Parse((key.GetValue("newVersionLastCheck", DateTime.Now.ToString())).ToString());
-				newVersionCheck         = (NewVersionChecks)(int)key.GetValue("newVersionCheck", (int)NewVersionChecks.Daily);
+				newVersionCheck         = (NewVersionChecks)(int)key.GetValue("newVersionCheck", (int)NewVersionChecks.Weekly);
 				minimizeToSystray       = bool.Parse((key.GetValue("minimizeToSystray", minimizeToSystray.ToString())).ToString());
 
 				toolBarEnable        = bool.Parse((key.GetValue("toolBarEnable", toolBarEnable.ToString())).ToString());
@@ -192,7 +193,8 @@ namespace LogiGamer
 			if(key==null)
 			{
 				key = Registry.CurrentUser.OpenSubKey(@"Software\", true);
-				key.CreateSubKey("LogiGamer");
+				key.CreateSubKey("LogiGamer").Close();
+				key.Close();
 				key = Registry.CurrentUser.OpenSubKey(REGKEY_OPTIONS, true);
 			}
 

@@ -1488,6 +1488,7 @@ namespace LogiGamer
 			Graphics g = mousePictureBox.CreateGraphics();				
 			HatchBrush hb= new HatchBrush(options.hatchStyle,options.highlightColor,Color.Transparent);
 			g.FillPath(hb,btnPath);
+			hb.Dispose();
 			g.Dispose();
 		}
 
@@ -1543,8 +1544,8 @@ namespace LogiGamer
                 if (mousewareVersion > minGamingVer)                //if gaming options are supported
                 {
                     // update HKEY_CURRENT_USER settings
-                    registryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
-                        @"Software\Logitech\MouseWare\CurrentVersion\Control Center\Gaming\", true);
+                    registryKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(
+                        @"Software\Logitech\MouseWare\CurrentVersion\Control Center\Gaming\");
                     // The driver values are stored as integer 1 or 0, not as bool or string.
                     registryKey.SetValue("GamerAcceleration", checkAccel.Checked ? 1 : 0);
                     registryKey.SetValue("GamerScaling", checkSpeed.Checked ? 1 : 0);
@@ -1554,22 +1555,32 @@ namespace LogiGamer
                     registryKey.SetValue("GamerMappingButton", checkHand.Checked ? 1 : 0);
                     registryKey.Close();
 
-                    registryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
-                        @"Software\Logitech\MouseWare\CurrentVersion\Technical\", true);
+                    registryKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(
+                        @"Software\Logitech\MouseWare\CurrentVersion\Technical\");
                     // Unlike the Gaming values, tracking is stored as the string "Speed" or
                     // "Precision".
                     registryKey.SetValue("OptimizeTracking", radioSpeed.Checked ? "Speed" : "Precision");
                     registryKey.Close();
                 }
 
-                // Settings under HKEY_LOCAL_MACHINE
- 				registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(
- 					@"Software\Logitech\MouseWare\CurrentVersion\Technical\", true);
+                // Settings under HKEY_LOCAL_MACHINE: the key is made when the driver has none; a user
+                // who may not write the machine's keys is told, and the other options stay saved.
+				try
+				{
+ 					registryKey = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(
+ 						@"Software\Logitech\MouseWare\CurrentVersion\Technical\");
 
 				
-				// This value is the string "On" or "Off", not a number like the Gaming values.
-				registryKey.SetValue("UseLGGameScheme", checkGameDetect.Checked?"On":"Off");
-				registryKey.Close();
+					// This value is the string "On" or "Off", not a number like the Gaming values.
+					registryKey.SetValue("UseLGGameScheme", checkGameDetect.Checked?"On":"Off");
+					registryKey.Close();
+				}
+				catch(Exception ex)
+				{
+					MessageBox.Show(this, "Game detection could not be turned " + (checkGameDetect.Checked?"on":"off") + ": " + ex.Message +
+						"\nIt is a setting of the whole machine, which only an administrator may change.",
+						"Game Detection Not Changed", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				}
 				// Tell the driver to re read the values
 				LogiGamerForm.restartDriver(null,options.bDriverBeep, options.SoundDriverRestart);			
 			}
@@ -1836,7 +1847,7 @@ namespace LogiGamer
 				e.Cancel=true;
 			}
 			else 
-			textBoxShortcutPath.Text = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
+			textBoxShortcutPath.Text = options.shortcutPath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
 
 		}
 

@@ -15,7 +15,7 @@ namespace LogiGamer
 		}
 
 		[DllImport("user32.dll")]
-		private static extern ulong FlashWindow(IntPtr hWnd, ulong bInvert);
+		private static extern bool FlashWindow(IntPtr hWnd, bool bInvert);
 
 		/// <summary>
 		/// The options are kept only to pass the driver-restart beep and sound settings to
@@ -396,7 +396,7 @@ namespace LogiGamer
 		private void labelDblClickTest_DoubleClick(object sender, EventArgs e)
 		{
 			// Flashing the title bar gives visible feedback that the double click was registered.
-			FlashWindow(base.Handle, 1UL);
+			FlashWindow(base.Handle, true);
 			this.dblClickCount++;
 			this.labelDblClickTest.Text = "Double Click Count: " + this.dblClickCount;
 		}

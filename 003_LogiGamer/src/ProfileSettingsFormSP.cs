@@ -59,7 +59,7 @@ namespace LogiGamer {
         private System.Windows.Forms.CheckBox checkBoxKeepKeypress;
 		private System.ComponentModel.IContainer components;
         [DllImport("user32.dll", EntryPoint = "FlashWindow")]
-        static extern UInt64 FlashWindow (IntPtr hWnd, UInt64 bInvert);
+        static extern bool FlashWindow (IntPtr hWnd, bool bInvert);
 
 		public ProfileSettingsFormSP()	{
 			//
@@ -804,7 +804,7 @@ namespace LogiGamer {
                 comboBoxAccel.SelectedIndex = 1;
             }
 
-            paramNode = (XmlElement)deviceNode.SelectSingleNode("//Handler[@Class=\"HorizontalScroll\"]");
+            paramNode = (XmlElement)deviceNode.SelectSingleNode(".//Handler[@Class=\"HorizontalScroll\"]");
             if (paramNode != null) {
                 XmlElement dez = (XmlElement)paramNode.GetElementsByTagName("Param")[0];
                 numericUpDownS.Value = trackBarS.Value = Int32.Parse(dez.GetAttribute("ElapseTime"));
@@ -864,13 +864,15 @@ namespace LogiGamer {
             paramNode.SetAttribute("GameModeKeepRightLeft", (checkBoxKeepRL.Checked) ? "1" : "0");
             paramNode.SetAttribute("GameModeKeepKeypress", (checkBoxKeepKeypress.Checked) ? "1" : "0");
             paramNode.SetAttribute("GameModeKeepOther", (checkBoxKeepOther.Checked) ? "1" : "0");
-            // The right and left side-scroll Params get the same delay, since the form edits only
-            // one value.
+            // The right and left side-scroll Params of this device get the same delay, since the
+            // form edits only one value; a side the device lacks is skipped.
             if (groupBoxS.Enabled) {
-                paramNode = (XmlElement)deviceNode.SelectSingleNode("//Param[@Right=\"1\"]");
-                paramNode.SetAttribute("ElapseTime", numericUpDownS.Value.ToString());
-                paramNode = (XmlElement)deviceNode.SelectSingleNode("//Param[@Right=\"0\"]");
-                paramNode.SetAttribute("ElapseTime", numericUpDownS.Value.ToString());
+                paramNode = (XmlElement)deviceNode.SelectSingleNode(".//Param[@Right=\"1\"]");
+                if (paramNode != null)
+                    paramNode.SetAttribute("ElapseTime", numericUpDownS.Value.ToString());
+                paramNode = (XmlElement)deviceNode.SelectSingleNode(".//Param[@Right=\"0\"]");
+                if (paramNode != null)
+                    paramNode.SetAttribute("ElapseTime", numericUpDownS.Value.ToString());
             }
 
             doc.Save(fileName);
@@ -935,6 +937,7 @@ namespace LogiGamer {
         /// only when both boxes allow it.
         /// </summary>
         private void checkBoxGameDetection_CheckedChanged(object sender, System.EventArgs e) {
+            isDirty = true;
             checkBoxGameApply.Enabled = checkBoxGameDetection.Checked;
             groupBoxGameSettings.Enabled = checkBoxGameApply.Checked && checkBoxGameApply.Enabled;
             // Keeping acceleration and speed applies only to the SetPoint implementation, so these
@@ -944,7 +947,8 @@ namespace LogiGamer {
         }
 
         private void checkBoxGameApply_CheckedChanged(object sender, System.EventArgs e) {
-            groupBoxGameSettings.Enabled = checkBoxGameApply.Checked;
+            isDirty = true;
+            groupBoxGameSettings.Enabled = checkBoxGameApply.Checked && checkBoxGameApply.Enabled;
             checkBoxKeepAccel.Enabled = radioAccelSP.Checked;
             checkBoxKeepSpeed.Enabled = radioAccelSP.Checked;
         }
@@ -957,6 +961,7 @@ namespace LogiGamer {
         /// handler of its own.
         /// </summary>
         private void radioAccelSP_CheckedChanged(object sender, System.EventArgs e) {
+            isDirty = true;
             checkBoxKeepAccel.Enabled = radioAccelSP.Checked;
             checkBoxKeepSpeed.Enabled = radioAccelSP.Checked;
         }

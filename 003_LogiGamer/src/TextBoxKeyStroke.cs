@@ -100,10 +100,10 @@ namespace LogiGamer
 				}
 
 
-				// Casting through Int32 keeps the low 32 bits of the message values on 64-bit
+				// Casting through Int64 keeps the low 32 bits of the message values on 64-bit
 				// processes.
-				LParam = (uint)(Int32)m.LParam;
-				VirtualKey = (uint)(Int32)m.WParam;
+				LParam = (uint)m.LParam.ToInt64();
+				VirtualKey = (uint)m.WParam.ToInt64();
 				KeyStroke = (Keys)VirtualKey;   
 				Modifier = 0; 
 				if (bShift) 

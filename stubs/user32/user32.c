@@ -26,7 +26,7 @@ int MessageBeep(int type)
 
 /* Plays nothing (no sound device here), but checks that the file is a RIFF WAVE sound as
  * PlaySound would, and fails like it for a missing or broken file. */
-int PlaySound(const char *sound, void *module, uint64_t flags)
+int PlaySound(const char *sound, void *module, uint32_t flags)
 {
 	char header[12];
 	int ok = 0;
@@ -110,9 +110,9 @@ struct INPUT {
 	void *dwExtraInfo;
 };
 
-int FlashWindow(void *hwnd, uint64_t invert)
+int FlashWindow(void *hwnd, int invert)
 {
-	stub_log("FlashWindow %p %llu", hwnd, (unsigned long long)invert);
+	stub_log("FlashWindow %p %d", hwnd, invert);
 	return 1;
 }
 

@@ -19,6 +19,8 @@ namespace LogiGamer.Tests
 			Host.Reset();
 			string file = Path.Combine(Path.GetTempPath(), "exported-default.reg");
 			File.Delete(file);
+			const string Usability = Host.Schemes + @".default\Devices\BAB03DA4_0001\CurrentSetting\0001\Usability";
+			Registry.CurrentUser.OpenSubKey(Usability, true).SetValue("Comment", @"Tom's ""fast"" C:\set");
 			Host.OnUi(() =>
 			{
 				LogiGamerForm form = Host.Start();
@@ -37,7 +39,7 @@ namespace LogiGamer.Tests
 				Assert.Equal("Forward", Host.Combo(form, 7).SelectedItem);
 				form.Close();
 			});
-			Assert.NotNull(Registry.CurrentUser.OpenSubKey(Host.Schemes + @".default\Devices\BAB03DA4_0001\CurrentSetting\0001\Usability"));
+			Assert.Equal(@"Tom's ""fast"" C:\set", Registry.CurrentUser.OpenSubKey(Usability).GetValue("Comment"));
 		}
 
 		[Fact]
@@ -219,12 +221,15 @@ namespace LogiGamer.Tests
 			Assert.Equal("On", Registry.LocalMachine.OpenSubKey(LogiGamerForm.REGKEY_TECHNICAL).GetValue("UseLGGameScheme"));
 			Assert.Contains("EM_EXEC: driver started", Host.StubLog());
 
+			// A driver without the machine's game detection key: OK writes it.
+			Registry.LocalMachine.DeleteSubKeyTree(LogiGamerForm.REGKEY_TECHNICAL);
 			Host.OnUi(() =>
 			{
 				LogiGamerForm form = Host.Start();
 				Host.Answer(OptionsTab(f =>
 				{
 					Assert.True(Host.Field<CheckBox>(f, "checkAccel").Checked);
+					Assert.False(Host.Field<CheckBox>(f, "checkGameDetect").Checked);
 					Host.Field<Button>(f, "btnDefaultsAll").PerformClick();
 				}));
 				Host.Click(form, "menuToolsOptions");
@@ -232,6 +237,7 @@ namespace LogiGamer.Tests
 			});
 			Assert.Equal(0, Registry.CurrentUser.OpenSubKey(LogiGamerForm.REGKEY_GAMING).GetValue("GamerAcceleration"));
 			Assert.Equal("Precision", Registry.CurrentUser.OpenSubKey(LogiGamerForm.REGKEY_TECHNICAL).GetValue("OptimizeTracking"));
+			Assert.Equal("On", Registry.LocalMachine.OpenSubKey(LogiGamerForm.REGKEY_TECHNICAL).GetValue("UseLGGameScheme"));
 		}
 
 		[Fact]

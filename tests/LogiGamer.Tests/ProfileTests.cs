@@ -150,9 +150,22 @@ namespace LogiGamer.Tests
 				Host.Answer(f => Host.Field<Button>(f, "btnOk").PerformClick());
 				Host.Click(form, "btnCombo3");
 				Assert.Equal("F5", key.Text);
+				// Special Keys > F Keys > F13 presses and releases the key in the box.
+				Host.Answer(f =>
+				{
+					Host.Field<melriLin.TextBoxKeyStroke>(f, "textBoxKeyStroke").Focus();
+					Host.Field<MenuItem>(f, "menuItemF").MenuItems[0].PerformClick();
+					Application.DoEvents();
+					Host.Field<Button>(f, "btnOk").PerformClick();
+				});
+				Host.Click(form, "btnCombo3");
+				Assert.Equal("F13", key.Text);
 				form.isDirty = false;
 				form.Close();
 			});
+			string sent = Host.StubLog();
+			int down = sent.IndexOf("SendInput vk=124 flags=0x1 sent");
+			Assert.True(down >= 0 && down < sent.IndexOf("SendInput vk=124 flags=0x2 sent"), sent);
 			RegistryKey stroke = Profile(".default" + Device + @"\Assignments\ExtraMouseShortClick\keystroke");
 			Assert.Equal("116", stroke.GetValue("VirtualKey"));
 			// No scan code was caught, so MapVirtualKey's (F5: 0x3F) plus 256 is kept.
@@ -398,6 +411,22 @@ namespace LogiGamer.Tests
 				// Mono offers a picture on the clipboard to other programs only, as an X pixmap.
 				Host.Click(form, "menuProfilesClipboardBitmap");
 				Assert.Contains("PIXMAP", Host.RunPumping("xclip", "-o -selection clipboard -t TARGETS"));
+				// Button 1's keystroke, the widest label on the left, is drawn whole: its text ends
+				// 10 pixels left of the picture, which the 20-pixel margin leaves room for (drawn as
+				// the image copy draws it: Mono cannot read the copy back).
+				Host.Answer(PressKey(Keys.F12));
+				Host.Combo(form, 0).SelectedIndex = (int)Buttons.Keystroke;
+				Host.Field<TextBox[]>(form, "textBoxKeys")[0].Text = "Shift+Ctrl+Alt+F12";
+				Bitmap sheet = new Bitmap(600, 500);
+				using (Graphics g = Graphics.FromImage(sheet))
+				{
+					g.Clear(Color.White);
+					Host.Call(form, "profilePrint", g);
+				}
+				for (int x = 0; x < 8; x++)
+					for (int y = 0; y < sheet.Height; y++)
+						Assert.Equal(Color.White.ToArgb(), sheet.GetPixel(x, y).ToArgb());
+				form.isDirty = false;
 				form.Close();
 			});
 		}
@@ -413,6 +442,34 @@ namespace LogiGamer.Tests
 				Assert.DoesNotContain("game", Host.Field<ComboBox>(form, "comboProfile").Items.Cast<object>());
 				Host.Click(form, "btnProfilesAvail");
 				Assert.Contains("game", Host.Field<ComboBox>(form, "comboProfile").Items.Cast<object>());
+				form.Close();
+			});
+		}
+	}
+
+	/// <summary>A driver set up for the six-button mouse, in a test process of its own: Mono's
+	/// registry goes on finding a device key this process has read after a reset deletes it,
+	/// which would show the other tests the mouse picker.</summary>
+	public class SixButtonMouseTests
+	{
+		/// <summary>.Default holds the MX310's device alone: its hot spots, and rows numbered as
+		/// its buttons.</summary>
+		[Fact]
+		public void SixButtonMouseGetsItsHotSpotsAndRows()
+		{
+			Host.Reset();
+			RegistryUtils.CopyKey(Registry.CurrentUser.OpenSubKey(Host.Schemes + @".default\Devices\BAB03DA4_0001"), Registry.CurrentUser.CreateSubKey(Host.Schemes + @".default\Devices\09222C05_0001"));
+			Registry.CurrentUser.DeleteSubKeyTree(Host.Schemes + @".default\Devices\BAB03DA4_0001");
+			Host.OnUi(() =>
+			{
+				LogiGamerForm form = Host.Start();
+				Assert.Equal(4, form.buttonGetFromPoint(95, 58));
+				Assert.Equal(-1, form.buttonGetFromPoint(2, 120));
+				ComboBox[] combos = Host.Field<ComboBox[]>(form, "comboButtons");
+				Host.SetField(form, "settingSrcIndex", 0);
+				Host.Call(form, "buttonDragDrop", combos[4], new DragEventArgs(null, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+				Assert.Equal("Click", combos[4].SelectedItem);
+				form.isDirty = false;
 				form.Close();
 			});
 		}

@@ -190,6 +190,18 @@ namespace LogiGamer.Tests
 				Host.Call(form, "toolBar1_ButtonClick", null, new ToolBarButtonClickEventArgs(Host.Field<ToolBarButton>(form, "toolBarBtnAuto")));
 				Assert.True(Host.Combo(form, 0).Enabled);
 				Assert.False(Host.Field<MenuItem>(form, "menuToolsAutoApply").Checked);
+
+				// Stopping after the first program leaves the window as turning Auto-Apply off does.
+				form.options.bAutoFirst = true;
+				form.StatusBar = "";
+				Host.Click(form, "menuToolsAutoApply");
+				StartGame();
+				Assert.True(Host.WaitFor(() => CurrentScheme() == "game"));
+				Host.Run("pkill", "-x racer");
+				Assert.True(Host.WaitFor(() => form.StatusBar.Contains("Stopping Auto-Apply after First profile")));
+				Assert.True(Host.Combo(form, 0).Enabled);
+				Assert.False(Host.Field<MenuItem>(form, "menuToolsAutoApply").Checked);
+				Assert.False(Host.Field<CheckBox>(form, "checkAutoApply").Checked);
 				form.Close();
 			});
 			Assert.Contains("EM_EXEC: driver started, Current Scheme=game", Host.StubLog());
