@@ -322,6 +322,21 @@ namespace LogiGamer
 			printDialog.Document.Print();
 		}
 		
+		/// <summary>
+		/// Button i's label on the reference sheet, as profilePrint both measures and draws it: the
+		/// number when the option says so, then the assignment, a keystroke as "Key: " and its text.
+		/// </summary>
+		private string profilePrintLabel(int i)
+		{
+			string textOut = "";
+
+			if (options.bButtonNumbers)
+				textOut = (i+1).ToString() + "- ";
+
+			textOut +=	(comboButtons[i].SelectedIndex == 0 ? "Key: " + textBoxKeys[i].Text : comboButtons[i].Text); 
+			return textOut;
+		}
+
 		private void profilePrint(System.Drawing.Graphics graphics)
 		{
 			Image imageMouse;
@@ -373,11 +388,10 @@ namespace LogiGamer
 			Brush solidBrush  = new SolidBrush(options.ButtonFontColor);
 
 			// Only buttons 1 to 3 are labelled on the left of the image. The widest of their
-			// texts, measured as they are drawn below, or the title height sample, sets how far
-			// right the image is drawn.
+			// labels, or the title height sample, sets how far right the image is drawn.
 			for (int i=0;i<3;i++)
 			{
-				string textOut = (options.bButtonNumbers ? (i+1).ToString() + "- " : "") + (comboButtons[i].SelectedIndex == 0 ? "Key: " + textBoxKeys[i].Text : comboButtons[i].Text); 
+				string textOut = profilePrintLabel(i);
 				textSizeNum = graphics.MeasureString(textOut, normalFont);
 
 				if (textSizeNum.Width > textSize.Width)
@@ -390,12 +404,7 @@ namespace LogiGamer
 
 			for (int i=0;i<NUMBUTTONS;i++)
 			{
-				string textOut = "";
-
-				if (options.bButtonNumbers)
-					textOut = (i+1).ToString() + "- ";
-
-				textOut +=	(comboButtons[i].SelectedIndex == 0 ? "Key: " + textBoxKeys[i].Text : comboButtons[i].Text); 
+				string textOut = profilePrintLabel(i);
 
 				textSizeNum = graphics.MeasureString(textOut, normalFont);
 
