@@ -122,8 +122,8 @@ namespace melriLin {
 				// check mark & radio check
 				e.Graphics.DrawString(
 					this.Text + str, e.Font,
-					selected ? SystemBrushes.HighlightText : SystemBrushes.ControlText, (float)offsetX,
-					(float)r.Y + offsetY, sf
+					selected ? SystemBrushes.HighlightText : SystemBrushes.ControlText, offsetX,
+					r.Y + offsetY, sf
 					);
 					if (this.isCheckBox) {
                     // The check mark sits right after the item text, sized as a square of the text
@@ -178,8 +178,8 @@ namespace melriLin {
 						
 					e.Graphics.DrawString(
 						this.Text2, e.Font,
-						SystemBrushes.WindowText, (float)offsetX+18,
-						(float)r.Y + offsetY-1, sf
+						SystemBrushes.WindowText, offsetX+18,
+						r.Y + offsetY-1, sf
 						);
 				}
 			}
@@ -234,7 +234,7 @@ namespace melriLin {
 				TypeConverter conv = TypeDescriptor.GetConverter(k.GetType());
 
 				// A leading tab puts the shortcut on the tab stop set in OnDrawItem.
-				str = ((char) '\t') + conv.ConvertToString(k);
+				str = '\t' + conv.ConvertToString(k);
 			}
 			return str;
 		}

@@ -36,7 +36,6 @@ namespace melriLin {
 			f.WriteLine("[" + regKey.Name + "]");
 			object o;
 			foreach (string valueName in regKey.GetValueNames()) {
-				o = null;
 				o = regKey.GetValue(valueName);
 				// Only string and DWORD values are written; other value kinds are skipped.
 				if (o.GetType() == typeof(string)) {

@@ -125,11 +125,11 @@ namespace melriLin {
 				// which holds the extended-key bit, in bits 8 to 11.
 				LParam = (byte)HiWord;
 				//
-				// Get the Low Byte
-				byte LowByte = (byte)((HiWord >> 8) & 0xFF);
+				// Get the High Byte
+				byte HighByte = (byte)((HiWord >> 8) & 0xFF);
 				//
 				// Scan Code and Extended-Key Flag
-				LParam += (uint)(((LowByte & 0x0F) << 8));
+				LParam += (uint)(((HighByte & 0x0F) << 8));
 
 				// Update the key stroke.
 				this.Text = KeyStrokeText;
