@@ -33,7 +33,7 @@ namespace LogiGamer
 			KeyStrokeText = "NONE";
 			LParam=0;
 			Modifier=0;
-			VirtualKey = (Keys)0;
+			VirtualKey = Keys.None;
 		}
 
 		public override string ToString()

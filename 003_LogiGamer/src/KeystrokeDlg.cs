@@ -3,15 +3,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using System.Drawing;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
 using System.Resources;
-using System.Runtime.InteropServices;
-using System.Windows.Forms;
 using melriLin;
-using LogiGamer;
 
 
 namespace LogiGamer
@@ -168,11 +162,11 @@ namespace LogiGamer
             // Keys values 124-135 are F13-F24 and 166-183 are BrowserBack through
             // LaunchApplication2. Each item's text ends in "\t(code)", which
             // menuItemHandlerFunction parses back.
-            for( int iKey = 124; iKey <= 135; iKey++ )
+            for( int iKey = (int)Keys.F13; iKey <= (int)Keys.F24; iKey++ )
             {
                 menuItemF.MenuItems.Add( ((Keys)iKey).ToString() + "\t(" + iKey + ")", menuItemHandler );
             }
-            for( int iKey = 166; iKey <= 183; iKey++ )
+            for( int iKey = (int)Keys.BrowserBack; iKey <= (int)Keys.LaunchApplication2; iKey++ )
             {
                 menuItemBrowser.MenuItems.Add( ((Keys)iKey).ToString() + "\t(" + iKey + ")", menuItemHandler );
             }
@@ -202,7 +196,7 @@ namespace LogiGamer
             if( !checkLParam.Checked && keystroke.LParam == 0 )
             {
                 keystroke.LParam = MapVirtualKey( (UInt32)keystroke.VirtualKey, 0 );
-                if( (int)keystroke.VirtualKey < 124 || (int)keystroke.VirtualKey > 135 )
+                if( keystroke.VirtualKey < Keys.F13 || keystroke.VirtualKey > Keys.F24 )
                     keystroke.LParam += 256;
             }
             // Checked always wins: the stored value is zero whatever was captured or computed.
@@ -241,18 +235,18 @@ namespace LogiGamer
             textBoxKeyStroke.LParam = 0;
             INPUT input = new INPUT();
 
-            input.type = (int)1;
+            input.type = 1;
             input.wVk = (short)key;
-            input.wScan = (short)0;
+            input.wScan = 0;
             // The first send presses the key (0x0001 is the extended key flag); the second releases
             // it (0x0002). Returns the count SendInput reports for the second call only.
-            input.dwFlags = (int)(0 | 0x0001); // 0x0001 is the extended key flag
+            input.dwFlags = 0x0001; // 0x0001 is the extended key flag
             input.dwExtraInfo = new IntPtr( 0 );
-            input.time = (int)0;
-            SendInput( (uint)1, ref input, Marshal.SizeOf( input ) );
+            input.time = 0;
+            SendInput( 1, ref input, Marshal.SizeOf( input ) );
 
-            input.dwFlags = (int)(0 | 0x0002);
-            return (int)SendInput( (uint)1, ref input, Marshal.SizeOf( input ) );
+            input.dwFlags = 0x0002;
+            return (int)SendInput( 1, ref input, Marshal.SizeOf( input ) );
         }
 
 

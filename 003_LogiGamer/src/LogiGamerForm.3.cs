@@ -72,7 +72,7 @@ namespace LogiGamer{
 			
 			XmlElement xeButton;  
 
-			XmlDocument xdExtractor;
+			XmlDocument xdButtons;
 			
 			rKeyLogiRoot=Microsoft.Win32.Registry.CurrentUser;
 			
@@ -98,10 +98,10 @@ namespace LogiGamer{
 			
 			keyNames=rKeyDevice.GetSubKeyNames();
 
-			xdExtractor=new XmlDocument();
+			xdButtons=new XmlDocument();
 
 			//the button definitions map registry keys to button assignments
-			xdExtractor.Load(Assembly.GetExecutingAssembly().GetManifestResourceStream("LogiGamer.Buttons.xml"));
+			xdButtons.Load(Assembly.GetExecutingAssembly().GetManifestResourceStream("LogiGamer.Buttons.xml"));
 			
 			for (int i=0;i<NUMBUTTONS;i++){	
 				
@@ -110,7 +110,7 @@ namespace LogiGamer{
 				strSubKey=rKeyButtons.GetSubKeyNames()[0];
 				
 				//select button element
-				xeButton=(XmlElement)xdExtractor.SelectSingleNode("//button[@regKey=\""+strSubKey+"\"]");
+				xeButton=(XmlElement)xdButtons.SelectSingleNode("//button[@regKey=\""+strSubKey+"\"]");
 				
 				//some assignments require a minimum Mouseware version
 				try{
@@ -238,7 +238,7 @@ namespace LogiGamer{
 			
 			bCancelLoad=false;
 
-			xdExtractor=null;
+			xdButtons=null;
 
 			return true;
 		}
@@ -373,12 +373,12 @@ namespace LogiGamer{
 			//set handle to device key
 			RegistryKey rKeyDevice=rootKey.OpenSubKey(REGKEY_SCHEME+profileName+REGKEY_SETTINGS2+mouseDeviceReg[currentMouse]+"\\0001\\Assignments",true);
 			
-			XmlDocument xdExtractor =new XmlDocument();
+			XmlDocument xdButtons =new XmlDocument();
 
-			xdExtractor.Load(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("LogiGamer.Buttons.xml"));
+			xdButtons.Load(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("LogiGamer.Buttons.xml"));
 
 			//assignment subkey name taken from the xml attribute
-			string keyStroked;
+			string regKeyName;
 
 			XmlElement xeButton;
 
@@ -404,15 +404,15 @@ namespace LogiGamer{
 				//Extract the native registry key/value from xml file
 				regItemValue="//button[@value=\""+comboButtons[i].SelectedItem.ToString()+"\"]";
 				
-                xeButton=(XmlElement)xdExtractor.SelectSingleNode(regItemValue);
+                xeButton=(XmlElement)xdButtons.SelectSingleNode(regItemValue);
 				
 				//set keyname as $R or $K or $U
-				keyStroked=xeButton.GetAttribute("regKey");		
+				regKeyName=xeButton.GetAttribute("regKey");		
 				
 				RegistryKey rKeyButton=currentKey;
 						
 				//create mouse button subkey folder, and open it
-				currentKey=rKeyButton.CreateSubKey(keyStroked);
+				currentKey=rKeyButton.CreateSubKey(regKeyName);
 				rKeyButton.Close();
 				//attrib initialization required for button to function
 				currentKey.SetValue("Owner","Buttons Page");
@@ -424,14 +424,14 @@ namespace LogiGamer{
 				
 				for(int j=0;j<nodeCount;j++){
 					
-					XmlElement xeKeyExtractor=(XmlElement)xeButton.ChildNodes.Item(j);
+					XmlElement xeValue=(XmlElement)xeButton.ChildNodes.Item(j);
 												
 					//access and set native mouse registry button value
-					keyStroked=xeKeyExtractor.GetAttribute("regKey");
+					regKeyName=xeValue.GetAttribute("regKey");
 				
-					regItemValue=xeKeyExtractor.GetAttribute("value");
+					regItemValue=xeValue.GetAttribute("value");
 
-                    currentKey.SetValue(keyStroked,regItemValue);
+                    currentKey.SetValue(regKeyName,regItemValue);
 					
 				}
 
@@ -454,7 +454,7 @@ namespace LogiGamer{
 			this.StatusBar+="Profile Saved!";
 			
 			isDirty=false;
-			xdExtractor=null;
+			xdButtons=null;
 		}
 
 		public void profileApply(string profileName, bool bSave,bool bDriverBeep){
@@ -672,7 +672,7 @@ namespace LogiGamer{
 		}
 
 		public void profilesPopulateMenu(){
-			int iCountITems=0;
+			int itemCount=0;
 
 			// A count of 5 means a Profiles submenu from an earlier call is still at index 0; it
 			// is removed so it is not added twice.
@@ -693,9 +693,9 @@ namespace LogiGamer{
 
 			menuProfiles.MenuItems.Clear();
 
-			iCountITems=comboProfile.Items.Count;
+			itemCount=comboProfile.Items.Count;
 
-			for (int i=0;i<iCountITems;i++){
+			for (int i=0;i<itemCount;i++){
 	
 				System.Windows.Forms.MenuItem menuProfileItem=new System.Windows.Forms.MenuItem(comboProfile.Items[i].ToString(),new EventHandler(menuEventHandler));
 				
@@ -713,9 +713,9 @@ namespace LogiGamer{
 
 		private void menuProfile_MeasureItem(object sender, System.Windows.Forms.MeasureItemEventArgs e){
             
-			MenuItem cs=(MenuItem)sender;
+			MenuItem menuItem=(MenuItem)sender;
 
-			Size size =e.Graphics.MeasureString(cs.Text, SystemInformation.MenuFont).ToSize();
+			Size size =e.Graphics.MeasureString(menuItem.Text, SystemInformation.MenuFont).ToSize();
 			
 			e.ItemHeight=size.Height;
 			// 20 pixels are added to the text width to leave room for the check mark.

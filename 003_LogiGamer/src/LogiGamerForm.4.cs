@@ -426,9 +426,9 @@ using System.Diagnostics;
 		/// </summary>
 		public void autoApplyThreadHandler()	//pass in our list of application/profile pairs
 		{
-			int ioo = appList.Count;	//number of app-profile pairs 
+			int pairCount = appList.Count;	//number of app-profile pairs 
 			int apps = 0;
-			int ac = 0;
+			int appIndex = 0;
 
 			int mi;
 
@@ -444,8 +444,8 @@ using System.Diagnostics;
 
 
 			// The first pass only counts entries so rApps can be sized exactly; the second pass
-			// must skip the same empty or null entries, or ac would run past the end.
-			for(i = 0; i < ioo; i++)
+			// must skip the same empty or null entries, or appIndex would run past the end.
+			for(i = 0; i < pairCount; i++)
 			{
 				appGroup = appList.GetValues(i);
 				for(mi = 0; mi < appGroup.Length; mi++)
@@ -457,7 +457,7 @@ using System.Diagnostics;
 			}
 			//fill a flat array with values from the appList
 			rApps = new string[apps];
-			for(i = 0; i < ioo; i++)
+			for(i = 0; i < pairCount; i++)
 			{
 				appGroup = appList.GetValues(i);
 				for(mi = 0; mi < appGroup.Length; mi++)
@@ -465,8 +465,8 @@ using System.Diagnostics;
 					entry = appGroup[mi];
 					if(!(entry == "" || entry == null))
 					{
-						rApps[ac] = entry;
-						ac++;
+						rApps[appIndex] = entry;
+						appIndex++;
 					}
 				}
 			}
@@ -494,7 +494,7 @@ using System.Diagnostics;
 						// Finds the profile that owns this executable name. The break only leaves
 						// the inner loop, so if two groups list the same name, the later group's
 						// key wins.
-						for(i = 0; i < ioo; i++)   //go through the array of names specified in the program settings
+						for(i = 0; i < pairCount; i++)   //go through the array of names specified in the program settings
 						{
 							appGroup = appList.GetValues(i);
 							for(mi = 0; mi < appGroup.Length; mi++)

@@ -498,13 +498,13 @@ namespace LogiGamer
 		{
 			string myPath = options.shortcutPath;
 			string myIconFile = "";
-			string od = name;
+			string profileName = name;
 
 			RegistryKey regKey;
 			int myIconIndex = 0;
 
-			// The prefix and suffix apply only to the file name. The unchanged name in od is still
-			// used for the registry lookup.
+			// The prefix and suffix apply only to the file name. The unchanged name in profileName is
+			// still used for the registry lookup.
 			name = options.shortcutPrefix + name + options.shortcutSuffix;
 
 			IWshRuntimeLibrary.WshShellClass wsh = new IWshRuntimeLibrary.WshShellClass();
@@ -514,7 +514,7 @@ namespace LogiGamer
 
 			if (isProfileShortcut)
 			{
-				regKey = Registry.CurrentUser.OpenSubKey("Software\\Logitech\\MouseWare\\CurrentVersion\\Control Center\\Schemes\\" + od);
+				regKey = Registry.CurrentUser.OpenSubKey("Software\\Logitech\\MouseWare\\CurrentVersion\\Control Center\\Schemes\\" + profileName);
 				myIconFile = (string)regKey.GetValue("iconFile","");
 				// A profile with no stored icon falls back to the executable's own icon.
 				myIconIndex = (int)regKey.GetValue("iconIndex", 0);

@@ -16,7 +16,7 @@ namespace LogiGamer
 		/// </summary>
 		private void menuHelp_MeasureItem(object sender, System.Windows.Forms.MeasureItemEventArgs e)
 		{
-			e.ItemHeight = (int)56;
+			e.ItemHeight = 56;
 			e.ItemWidth = (int)e.Graphics.MeasureString(((MenuItem)sender).Text, SystemInformation.MenuFont).Width;   
 		}
 

@@ -364,8 +364,8 @@ namespace LogiGamer
             for(int i=0; i < tempKey.ValueCount; i++)
             {
                 settName = settingNames[i];
-                object triv = tempKey.GetValue(settName);
-                settingsKey.SetValue(settName, triv);
+                object settingValue = tempKey.GetValue(settName);
+                settingsKey.SetValue(settName, settingValue);
             }
 
             tempKey.Close();
