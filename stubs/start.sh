@@ -16,7 +16,7 @@ fi
 mkdir -p "$HOME/Desktop"
 # The printer File > Print prints on (cups-pdf writes PDF files to ~/PDF).
 bash "$top/stubs/pdf-printer.sh" || true
-exe="$top/003_LogiGamer/bin/Debug/net48/LogiGamer.exe"
+exe="$top/LogiGamer/bin/Debug/net48/LogiGamer.exe"
 [ -f "$exe" ] || dotnet build "$top/LogiGamer.slnx" >/dev/null
 # The driver's setup writes the machine's keys and the user's .Default profile.
 if [ ! -f "${MONO_REGISTRY_PATH:-/etc/mono/registry}/LocalMachine/software/logitech/mouseware/currentversion/setup/values.xml" ] ||

@@ -11,7 +11,7 @@ gcc -O2 -o "$mw/System/EM_EXEC.EXE" "$here/em_exec.c"
 cp "$mw/System/EM_EXEC.EXE" "$mw/System/EM_EXEC"
 tmp=$(mktemp -d)
 sed "s|@MOUSEWARE_DIR@|$mw|" "$here/MouseWare.reg" > "$tmp/setup.reg"
-iconv -f UTF-16 -t UTF-8 "$here/../../003_LogiGamer/src/LogiGamerEnable.reg" | sed 's/_TEMP_/.Default/' > "$tmp/default.reg"
+iconv -f UTF-16 -t UTF-8 "$here/../../LogiGamer/src/LogiGamerEnable.reg" | sed 's/_TEMP_/.Default/' > "$tmp/default.reg"
 Regedit.exe /s "$tmp/setup.reg"
 Regedit.exe /s "$tmp/default.reg"
 rm -rf "$tmp"

@@ -392,7 +392,7 @@ namespace LogiGamer.Tests
 			Assert.Equal(1, ExtractIconUtil.GetIconCount(exe));
 			Assert.Equal(16, ExtractIconUtil.GetSmallIcon(exe, 0).Width);
 			Assert.Null(ExtractIconUtil.GetSmallIcon(exe, 1));
-			string ico = Path.Combine(Host.Top, "003_LogiGamer/src/Res/placeholder.ico");
+			string ico = Path.Combine(Host.Top, "LogiGamer/src/Res/placeholder.ico");
 			Assert.Equal(16, ExtractIconUtil.GetSmallIcon(ico, 0).Height);
 			Assert.Equal(0, ExtractIconUtil.GetIconCount(typeof(Host).Assembly.Location));
 		}
