@@ -446,7 +446,7 @@ namespace LogiGamer
 			string titleProfile = comboProfile.Text;
 			textSizeNum = graphics.MeasureString(titleProfile, normalFont);
 			using (Brush titleBrush = new SolidBrush(options.TitleFontColor))
-				graphics.DrawString(titleProfile, normalFont, titleBrush, (int)(leftTextMargin+10),10);
+				graphics.DrawString(titleProfile, normalFont, titleBrush, leftTextMargin+10,10);
 			imageMouse.Dispose();
 			myPen.Dispose();
 			solidBrush.Dispose();

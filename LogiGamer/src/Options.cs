@@ -205,7 +205,7 @@ namespace LogiGamer
 			key.SetValue("bAppStartedBeep",   bAppStartedBeep.ToString());
 			key.SetValue("bAppStoppedBeep",   bAppStoppedBeep.ToString());
 			key.SetValue("bAutoFirst",        bAutoFirst.ToString());
-			key.SetValue("nMonitorThreadPriority", (int)nMonitorThreadPriority);
+			key.SetValue("nMonitorThreadPriority", nMonitorThreadPriority);
 			key.SetValue("nMonitorThreadSleepTime",(int) nMonitorThreadSleepTime);
 
 			key.SetValue("highlightPattern",  (int)hatchStyle);
