@@ -96,9 +96,14 @@ namespace LogiGamer.Tests
 					LogiGamerForm form = Host.Start();
 					form.options.minimizeToSystray = true;
 					Host.WaitFor(() => Host.Run("xdotool", "getactivewindow") == 0);
-					string window = Host.RunPumping("xdotool", "search --name ^LogiGamer$").Trim();
-					Host.RunPumping("xdotool", "windowminimize " + window);
-					Assert.True(Host.WaitFor(() => !form.Visible));
+					// openbox may not manage the new window yet at the first request, so it is asked again.
+					for (int i = 0; i < 3 && form.Visible; i++)
+					{
+						string window = Host.RunPumping("xdotool", "search --name ^LogiGamer$").Trim();
+						Host.RunPumping("xdotool", "windowminimize " + window);
+						Host.WaitFor(() => !form.Visible, 5000);
+					}
+					Assert.False(form.Visible);
 					Assert.True(Host.Field<NotifyIcon>(form, "notifyIcon").Visible);
 					form.Close();
 				});

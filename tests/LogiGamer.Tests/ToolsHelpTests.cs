@@ -86,6 +86,8 @@ namespace LogiGamer.Tests
 				Host.Click(form, "menuHelpAbout");
 				Assert.Equal(new[] { "About LogiGamer" }, Host.Seen);
 				Host.Click(form, "menuToolsDriver");
+				// The restart does not wait for the new driver; the second one asks it to quit once it runs.
+				Host.WaitFor(() => Process.GetProcessesByName("EM_EXEC").Length > 0);
 				Host.Call(form, "toolBar1_ButtonClick", null, new ToolBarButtonClickEventArgs(Host.Field<ToolBarButton>(form, "toolBarBtnDriver")));
 				form.Close();
 			});
